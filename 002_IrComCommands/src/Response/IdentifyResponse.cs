@@ -1,0 +1,288 @@
+using System;
+
+namespace IrCom.Commands.Response
+{
+	/// <summary>
+	/// Eighteen-byte identity reply: four bytes, a four-byte time, then a ten-character serial.
+	/// </summary>
+	public class IdentifyResponse : MultiByteResponse
+	{
+		public enum Ids
+		{
+			SingleGasClip,
+			TestStationSingleGasClip,
+			ProtegeZm,
+			TestStationProtegeZm,
+			RenrirenClip,
+			TestStationRenrirenClip,
+			MultiGasClip,
+			MultiGasClipPump
+		}
+
+		public enum SensorFlags
+		{
+			H2S = 1,
+			CO,
+			O2 = 4,
+			LEL = 8,
+			BAT = 16,
+			TEMP = 32
+		}
+
+		private byte instrumentId;
+
+		private byte hardwareRevision;
+
+		private byte firmwareRevisionRaw;
+
+		private byte sensorsPresent;
+
+		private int dateTimeRaw;
+
+		private string serialNumber = string.Empty;
+
+		[SerializationSequencer.Attributes.SerializationSequence(0, typeof(byte))]
+		public byte InstrumentIdUnparsed
+		{
+			get
+			{
+				return this.instrumentId;
+			}
+			set
+			{
+				this.instrumentId = value;
+			}
+		}
+
+		[SerializationSequencer.Attributes.SerializationSequence(1, typeof(byte))]
+		public byte HardwareRevision
+		{
+			get
+			{
+				return this.hardwareRevision;
+			}
+			set
+			{
+				this.hardwareRevision = value;
+			}
+		}
+
+		[SerializationSequencer.Attributes.SerializationSequence(2, typeof(byte))]
+		public byte FirmwareRevisionUnParsed
+		{
+			get
+			{
+				return this.firmwareRevisionRaw;
+			}
+			set
+			{
+				this.firmwareRevisionRaw = value;
+			}
+		}
+
+		[SerializationSequencer.Attributes.SerializationSequence(3, typeof(byte))]
+		public byte SensorsPresentUnParsed
+		{
+			get
+			{
+				return this.sensorsPresent;
+			}
+			set
+			{
+				this.sensorsPresent = value;
+			}
+		}
+
+		[SerializationSequencer.Attributes.SerializationSequence(4, typeof(int))]
+		public int DateTimeUnParsed
+		{
+			get
+			{
+				return this.dateTimeRaw;
+			}
+			set
+			{
+				this.dateTimeRaw = value;
+			}
+		}
+
+		[SerializationSequencer.Attributes.SerializationSequence(5, 10u, typeof(string))]
+		public string SerialNumber
+		{
+			get
+			{
+				return this.serialNumber;
+			}
+			set
+			{
+				this.serialNumber = value;
+			}
+		}
+
+		/// <summary>
+		/// Values outside the listed ids cast without error and give an empty IdString.
+		/// </summary>
+		public IdentifyResponse.Ids Id
+		{
+			get
+			{
+				return (IdentifyResponse.Ids)this.InstrumentIdUnparsed;
+			}
+		}
+
+		public DateTime DateTime
+		{
+			get
+			{
+				DateTime dateTime = new DateTime(1970, 1, 1, 0, 0, 0, 0);
+				// The raw value is seconds since 1970-01-01.
+				return dateTime.AddSeconds((double)Convert.ToInt64(this.DateTimeUnParsed));
+			}
+		}
+
+		public float FirmwareRevision
+		{
+			get
+			{
+				float result;
+				// A zero revision byte means the version is packed into the low three bytes of the
+				// time field.
+				if (this.firmwareRevisionRaw == 0)
+				{
+					result = (float)(this.dateTimeRaw & 16777215);
+				}
+				else
+				{
+					if (this.Id == IdentifyResponse.Ids.TestStationSingleGasClip || this.Id == IdentifyResponse.Ids.TestStationProtegeZm || this.Id == IdentifyResponse.Ids.TestStationRenrirenClip)
+					{
+						// For test stations the sensors byte serves as the whole number and the
+						// revision byte as hundredths; for example 25 and 3 give 3.25.
+						result = (float)this.FirmwareRevisionUnParsed / 100f + (float)this.SensorsPresentUnParsed;
+					}
+					else
+					{
+						// For example a byte of 42 gives 4.2.
+						result = (float)this.FirmwareRevisionUnParsed / 10f;
+					}
+				}
+				return result;
+			}
+		}
+
+		public string FirmwareRevisionStr
+		{
+			get
+			{
+				string result;
+				if (this.firmwareRevisionRaw == 0)
+				{
+					// Prints byte 0, then byte 1, then byte 2 of the time field; for example
+					// 0x030201 prints "1.2.3".
+					result = string.Format("{0}.{1}.{2}", this.dateTimeRaw & 255, (this.dateTimeRaw & 65280) >> 8, (this.dateTimeRaw & 16711680) >> 16);
+				}
+				else
+				{
+					if (this.Id == IdentifyResponse.Ids.TestStationSingleGasClip || this.Id == IdentifyResponse.Ids.TestStationProtegeZm || this.Id == IdentifyResponse.Ids.TestStationRenrirenClip)
+					{
+						// Any "100" in the formatted number is replaced by "s".
+						result = this.FirmwareRevision.ToString().Replace("100", "s");
+					}
+					else
+					{
+						result = ((float)this.FirmwareRevisionUnParsed / 10f).ToString();
+					}
+				}
+				return result;
+			}
+		}
+
+		public IdentifyResponse.SensorFlags SensorsPresent
+		{
+			get
+			{
+				return (IdentifyResponse.SensorFlags)this.SensorsPresentUnParsed;
+			}
+		}
+
+		/// <summary>
+		/// Expects 4 single bytes, a 4-byte time and a 10-character serial, 18 bytes in all.
+		/// </summary>
+		public IdentifyResponse() : base(18)
+		{
+		}
+
+		/// <summary>
+		/// Returns an empty string for ids not listed.
+		/// </summary>
+		public static string IdString(IdentifyResponse.Ids id)
+		{
+			string result;
+			switch (id)
+			{
+			case IdentifyResponse.Ids.SingleGasClip:
+				result = "Single Gas";
+				return result;
+			case IdentifyResponse.Ids.TestStationSingleGasClip:
+				result = "Test Station Single Gas";
+				return result;
+			case IdentifyResponse.Ids.ProtegeZm:
+				result = "Protege ZM";
+				return result;
+			case IdentifyResponse.Ids.TestStationProtegeZm:
+				result = "Test Station Protege ZM";
+				return result;
+			case IdentifyResponse.Ids.RenrirenClip:
+				result = "Renriren";
+				return result;
+			case IdentifyResponse.Ids.TestStationRenrirenClip:
+				result = "Test Station Renriren";
+				return result;
+			case IdentifyResponse.Ids.MultiGasClip:
+				result = "Multi Gas";
+				return result;
+			case IdentifyResponse.Ids.MultiGasClipPump:
+				result = "Multi Gas Pump";
+				return result;
+			}
+			result = string.Empty;
+			return result;
+		}
+
+		/// <summary>
+		/// Short label; returns an empty string for ids not listed.
+		/// </summary>
+		public static string IdStringShort(IdentifyResponse.Ids id)
+		{
+			string result;
+			switch (id)
+			{
+			case IdentifyResponse.Ids.SingleGasClip:
+				result = "SG";
+				return result;
+			case IdentifyResponse.Ids.TestStationSingleGasClip:
+				result = "SG TS";
+				return result;
+			case IdentifyResponse.Ids.ProtegeZm:
+				result = "PZM";
+				return result;
+			case IdentifyResponse.Ids.TestStationProtegeZm:
+				result = "PZM TS";
+				return result;
+			case IdentifyResponse.Ids.RenrirenClip:
+				result = "CRW";
+				return result;
+			case IdentifyResponse.Ids.TestStationRenrirenClip:
+				result = "CRW TS";
+				return result;
+			case IdentifyResponse.Ids.MultiGasClip:
+				result = "MG";
+				return result;
+			case IdentifyResponse.Ids.MultiGasClipPump:
+				result = "MG/P";
+				return result;
+			}
+			result = string.Empty;
+			return result;
+		}
+	}
+}

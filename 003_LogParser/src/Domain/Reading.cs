@@ -1,0 +1,68 @@
+using System;
+using System.Collections.Generic;
+using LogParser.Interfaces;
+using LogParser.Utilities;
+
+namespace LogParser.Domain
+{
+    /// <summary>
+    /// One value column of a sensor; Index selects its position among the sensor's readings.
+    /// </summary>
+    public class Reading : IReading
+    {
+        public Reading(byte index, string units, string numberFormat)
+        {
+            Units = units;
+            Index = index;
+            NumberFormat = numberFormat;
+        }
+
+        public byte Index { get; private set; }
+
+        public double Value { get; set; }
+
+        public string Units { get; private set; }
+
+        public string NumberFormat { get; private set; }
+
+        public double ColumnWidth { get; private set; }
+        
+        public string ToReadingString(int decimalPlaces)
+        {
+            string readingString;
+
+            // Special sensor states are checked before formatting, so they never appear as
+            // numbers; warming up gives an empty cell.
+            if (SensorReadingUtils.IsDisabled(Value))
+                readingString = "disabled";
+            else if (SensorReadingUtils.IsWarmingUp(Value))
+                readingString = "";
+            else if (SensorReadingUtils.IsOverload(Value))
+                readingString = "OL";
+            else if (SensorReadingUtils.IsNegativeOverload(Value))
+                readingString = "-OL";
+            else
+            {
+                // With 2 places, 1234.5 shows as "1,234.50" in current culture; zero or fewer
+                // keeps the default format.
+                var decimalPlaceString = decimalPlaces > 0 ? "{0:N" + decimalPlaces + "}" : "{0}";
+
+                readingString = String.Format(decimalPlaceString, Value);
+            }
+
+            return readingString;
+        }
+
+        /// <summary>
+        /// Gas level, TWA and STEL in that order with indexes 0 to 2; callers rely on this order.
+        /// </summary>
+        internal static List<IReading> GenerateStandardSensorReadings()
+        {
+            var ppm = new Reading(0, "ppm", "0.0");
+            var twa = new Reading(1, "TWA", "0.0");
+            var stel = new Reading(2, "STEL", "0.0");
+
+            return new List<IReading> { ppm, twa, stel };
+        }
+    }
+}

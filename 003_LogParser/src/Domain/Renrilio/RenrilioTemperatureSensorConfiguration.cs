@@ -1,0 +1,49 @@
+using System;
+using System.Collections.Generic;
+using LogParser.Interfaces;
+
+namespace LogParser.Domain.Renrilio
+{
+    public class RenrilioTemperatureSensorConfiguration : SensorConfigurationBase
+    {
+        private const RenrilioSensorType SENSOR_TYPE = RenrilioSensorType.Temperature;
+        private const string SENSOR_NAME = "Temp";
+        private const int OPTIONS_LENGTH = 2;
+        private const int READINGS_LENGTH = 3;
+
+
+        /// <summary>
+        /// Sensor slot 6, with a single reading in deg C.
+        /// </summary>
+        public RenrilioTemperatureSensorConfiguration()
+            : base(6, SENSOR_NAME, new RenrilioAlarmStatus(), false, false, true, string.Empty, string.Empty, string.Empty)
+        {
+            var tempReading = new Reading(0, "deg C", "0");
+            SetReadings(new List<IReading> { tempReading });
+        }
+
+        public override int OptionsLength => OPTIONS_LENGTH;
+
+        public override int ReadingsLength => READINGS_LENGTH;
+
+        /// <summary>
+        /// Reads no option bytes; the two option bytes are only counted for offsets.
+        /// </summary>
+        public override ISensorConfiguration ParseOptions(byte[] data)
+        {
+            return new RenrilioTemperatureSensorConfiguration();
+        }
+
+        public override ISensorConfiguration ParseReadings(byte[] data)
+        {
+            // Exactly READINGS_LENGTH bytes are required; anything else throws.
+            if (data.Length != 0x03)
+            {
+                throw new ArgumentException();
+            }
+
+            var sensorConfiguration = new RenrilioTemperatureSensorConfiguration();
+            return ParseReadings(sensorConfiguration, data);
+        }
+    }
+}
