@@ -58,6 +58,7 @@ namespace IrCom.Commands.Request
 			}
 		}
 
+		[SerializationSequencer.Attributes.SerializationSequence(1, typeof(DALRERIXCommand))]
 		public DALRERIXCommand CommandPayload
 		{
 			get
