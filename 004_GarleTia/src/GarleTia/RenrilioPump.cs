@@ -75,7 +75,7 @@ namespace GarleTia
             // The first gas's header is repeated for all four gas sections.
             var gh = Gas[0].Header();
             return string.Format("{0}{1}{2}{3}{4}",
-                Unit,
+                Unit.Header(),
                 gh, gh, gh, gh);
         }
 
