@@ -16,7 +16,16 @@ namespace IrCom.Commands.Response
 			RenrirenClip,
 			TestStationRenrirenClip,
 			MultiGasClip,
-			MultiGasClipPump
+			MultiGasClipPump,
+			// Not an instrument id: any detector. UNKNOWN is IrWorkerArg's default, Null the
+			// detector-control window's.
+			Null = 0xFE,
+			UNKNOWN = 0xFF,
+			// The pump detector, ORed with the software it may run; the identity reply does not
+			// tell boot from application software, so the host checks only the low byte.
+			RENRILIO = MultiGasClipPump,
+			BootSoftware = 0x100,
+			ApplicationSoftware = 0x200
 		}
 
 		public enum SensorFlags
