@@ -18,7 +18,6 @@ namespace LogParser
     using global::LogParser.Utilities.Excel;
 
     using SpreadsheetGear;
-    using SpreadsheetGear.Shapes;
 
     using IWorkbook = SpreadsheetGear.IWorkbook;
     using Statics = global::LogParser.Utilities.Excel.Statics;
@@ -119,6 +118,11 @@ namespace LogParser
         {
             var results = new ParsingReturnStatusWithStrings(parseLog(logData));
             
+            if (results.UnexpectedException != null)
+            {
+                return results;
+            }
+
             results.ParsedResults.Add(_headerBlock.ToString());
             // Add results from each block
             foreach (var logBlock in _logBlocks)

@@ -78,7 +78,7 @@ namespace LogParser.Domain
                         return new DataLogTimeStamp(tsSenzIt2Zone, 3, timeBytes);
                     case 4:
                         Buffer.BlockCopy(dataBlock, index + 1, timeBytes, 0, length);
-                        var tsFullTime = ParseDate(timeBytes).ToGmtFromUniversalUnixTime();
+                        var tsFullTime = LogRecordBase.ParseDate(timeBytes).ToGmtFromUniversalUnixTime();
                         return new DataLogTimeStamp(tsFullTime, 5, timeBytes);
                     default :
                         break;

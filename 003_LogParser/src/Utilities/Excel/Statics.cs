@@ -163,7 +163,7 @@ namespace LogParser.Utilities.Excel
             {
                 // Width set through row 1 applies to the whole column; scaling by 1.15 turns 10
                 // into 11.5.
-                worksheet.Cells[1, col.Column + 1].ColumnWidth *= 1.15;
+                worksheet.Cells[1, col.Column].ColumnWidth *= 1.15;
             }
         }
 
