@@ -449,10 +449,10 @@ namespace TalriRex
             this.Transfer = new IrTransfer(_irWorker.irHost, mem);
 
             var logTypes = new List<PrepareLogDownloadCommand.LogType>();
-            logTypes.Add(PrepareLogDownloadCommand.LogType.Events);
-            logTypes.Add(PrepareLogDownloadCommand.LogType.Header);
+            logTypes.Add(PrepareLogDownloadCommand.LogType.EventLog);
+            logTypes.Add(PrepareLogDownloadCommand.LogType.BumpLog);
 
-            logTypes.Add(PrepareLogDownloadCommand.LogType.SonicData); // sonic data
+            logTypes.Add(PrepareLogDownloadCommand.LogType.CalLog);
 
             // If partial download is seleced add partial data, 
             // otherwise if new data is selected add whatever new data log exists,
@@ -460,20 +460,20 @@ namespace TalriRex
             if (this.logSelection.SelectedIndex == 1)
             {
                 // Partial data
-                logTypes.Add(PrepareLogDownloadCommand.LogType.TempFast);
+                logTypes.Add(PrepareLogDownloadCommand.LogType.FixedSizeLog);
             }
             else if (this.logSelection.SelectedIndex == 2)
             {
                 // New data
-                logTypes.Add(PrepareLogDownloadCommand.LogType.NewData);
+                logTypes.Add(PrepareLogDownloadCommand.LogType.LastLog);
             }
             else if (this.logSelection.SelectedIndex == 3)
             {
                 // all logs
-                logTypes.Add(PrepareLogDownloadCommand.LogType.FullData);
+                logTypes.Add(PrepareLogDownloadCommand.LogType.FullLog);
             }
 
-            // Index 0 ("Event Logs Only") adds no data log, leaving Events, Header and SonicData.
+            // Index 0 ("Event Logs Only") adds no data log, leaving EventLog, BumpLog and CalLog.
             // This list order becomes the block order in the saved file.
             this.Logs = new IrLogDownload(_irWorker.irHost, logTypes);
             var jobs = new List<IrWorkerJob>();
@@ -705,7 +705,7 @@ namespace TalriRex
         }
 
         /// <summary>
-        /// Only Events, Header and SonicData get their own codes. TempFast, NewData and FullData
+        /// Only EventLog, BumpLog and CalLog get their own codes. FixedSizeLog, LastLog and FullLog
         /// all map to 'D', so the data log block carries the same code whichever variant was
         /// chosen.
         /// </summary>
@@ -713,11 +713,11 @@ namespace TalriRex
         {
             switch(logType)
             {
-                case PrepareLogDownloadCommand.LogType.Events:
+                case PrepareLogDownloadCommand.LogType.EventLog:
                     return 'E';
-                case PrepareLogDownloadCommand.LogType.Header:
+                case PrepareLogDownloadCommand.LogType.BumpLog:
                     return 'B';
-                case PrepareLogDownloadCommand.LogType.SonicData:
+                case PrepareLogDownloadCommand.LogType.CalLog:
                     return 'C';
             }
             return 'D';

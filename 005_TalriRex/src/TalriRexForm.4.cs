@@ -10,7 +10,6 @@ using Microsoft.Win32;
 using DALRERIX.Utilities;
 using IrCom;
 using IrCom.Commands.Request;
-using IrCom.Commands.Reply;
 
 using GarleTia;
 

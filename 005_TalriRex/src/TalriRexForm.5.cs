@@ -60,8 +60,8 @@ namespace TalriRex
                     memWrites.Add(new IrMem((262152U + _renrilio.Unit.UserLen + (uint)(serialBytes.Length)), bytes));
                     bytes2 = new byte[((_renrilio.Unit.FactoryLen - _renrilio.Unit.UserLen) - serialBytes.Length - bytes.Length) -1];
                     // The source offset and target address both add 1 to step over the skipped
-                    // byte. With UserLen 40 the skipped byte is image offset 121, at address
-                    // 262152 + 121 = 262273.
+                    // byte. With UserLen 52 the skipped byte is image offset 133, at address
+                    // 262152 + 133 = 262285.
                     Array.Copy(ws, (_renrilio.Unit.UserLen + serialBytes.Length + bytes.Length) +1, bytes2, 0, bytes2.Length);
                     memWrites.Add(new IrMem((262152U + _renrilio.Unit.UserLen + (uint)(serialBytes.Length) + (uint)(bytes.Length) + 1), bytes2));
                 }

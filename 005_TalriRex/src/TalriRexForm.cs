@@ -51,7 +51,7 @@ namespace TalriRex
         /// <summary>
         /// Infrared legacy ID for command passthrough
         /// </summary>
-        private const IrCom.Commands.Response.IdentifyResponse.Ids IrId = IrCom.Commands.Response.IdentifyResponse.Ids.RenrilioPump;
+        private const IrCom.Commands.Response.IdentifyResponse.Ids IrId = IrCom.Commands.Response.IdentifyResponse.Ids.MultiGasClipPump;
 
         /// <summary>
         /// Flag to prevent UI updates to trigger a change-event save
