@@ -555,8 +555,8 @@ namespace TalriRex
             // Only the set-time and log download jobs move the bar.
             if (_irWorker.Job.Job != new IrWorkerJob.IrWork(_irWorker.IrCmdTransfer))
             {
-                this.SetProgressText(_irWorker.Status);
                 resultBar.Value = (int)(e.ProgressPercentage * IrExcelProgressRatio);
+                this.SetProgressText(_irWorker.Status);
             }
         }
 

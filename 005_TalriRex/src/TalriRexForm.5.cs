@@ -201,9 +201,11 @@ namespace TalriRex
         private void IrBgWorkerProgressChanged(object sender,
                                                System.ComponentModel.ProgressChangedEventArgs e)
         {
-            this.SetProgressText(this._irWorker.Status);
-
+            // The value goes first: SetProgressText pumps messages, and a later report or the
+            // completion handled in there must not be overwritten by this older value.
             this.resultBar.Value = e.ProgressPercentage;
+
+            this.SetProgressText(this._irWorker.Status);
         }
 
         private void IrBgWorkerRunWorkerCompleted(object sender,

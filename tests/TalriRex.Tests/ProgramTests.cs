@@ -194,6 +194,7 @@ namespace TalriRex.Tests
             RunMain("ReadButtonClick");
             this.detector.Control("digital 1");
             Assert.Equal("Settings Read Successfully", Bar(this.form));
+            Assert.Equal(100, Get<ProgressBarLabel>(this.form, "resultBar").Value);
             Assert.Equal(Encoding.ASCII.GetString(this.detector.Blocks['X'], 52, 10), Get<TextBox>(this.form, "serialNumber").Text);
             Assert.Equal("4.2", Get<TextBoxSel>(this.form, "fwVersion").Text);
             Assert.StartsWith("TALRIREX SAMPLE", Get<TextBox>(this.form, "userMsg").Text);
