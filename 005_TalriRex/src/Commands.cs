@@ -125,8 +125,8 @@ namespace TalriRex
 
         private void IrBgWorkerProgressChanged(object sender, ProgressChangedEventArgs e)
         {
-            this.SetProgressText(_irWorker.Status);
             this.resultBar.Value = e.ProgressPercentage;
+            this.SetProgressText(_irWorker.Status);
         }
 
         private void IrBgWorkerRunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
