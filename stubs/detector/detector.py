@@ -73,6 +73,8 @@ class Detector:
         return None
 
     def answer(self, code, payload):
+        if code == 179:  # leaving IR mode ends an upgrade that was not finished
+            self.upgrading = False
         if code in SIMPLE:
             return [ACK]
         if code == 160:  # identify: id, hardware, firmware 4.2, sensors, time, serial

@@ -359,9 +359,6 @@ namespace TalriRex.Tests
             FirmwareUpgrade upgrade = StartUpgrade("S1052000AABB75");
             Run(upgrade, "CancelButtonClick");
             Assert.Equal("Cancelled", Bar(upgrade));
-            // Upgrading again finishes the upgrade the detector (stand-in) was left waiting for.
-            Run(upgrade, "UpgradeButtonClick");
-            Assert.Equal("Firmware Upgraded Successfully", Bar(upgrade));
         }
 
         // Job 11: Detector Control sends the chosen command and shows its reply.
