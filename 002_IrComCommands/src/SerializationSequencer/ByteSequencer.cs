@@ -84,8 +84,8 @@ namespace SerializationSequencer
 				}
 				return;
 			}
-			ulong number = value == null ? 0 : (value is bool ? ((bool)value ? 1UL : 0UL) : unchecked((ulong)Convert.ToInt64(value)));
-			int size = type == typeof(bool) ? 1 : System.Runtime.InteropServices.Marshal.SizeOf(type);
+			ulong number = value == null ? 0 : unchecked((ulong)Convert.ToInt64(value));
+			int size = ElementSize(type);
 			for (int i = 0; i < size; i++)
 			{
 				bytes.Add((byte)(number >> (8 * i)));
