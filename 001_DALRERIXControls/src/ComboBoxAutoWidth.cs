@@ -16,18 +16,16 @@ namespace DALRERIX.Controls
 
         void ComboBoxEx_DropDownClosed(object sender, EventArgs e)
         {
-            // Handlers are reattached when the list closes, so the width is recomputed once per
-            // opening.
+            // The open handler is reattached when the list closes, so the width is recomputed once
+            // per opening.
             this.DropDown += ComboBoxEx_DropDown;
-            this.DropDownClosed += ComboBoxEx_DropDownClosed;
         }
 
         void ComboBoxEx_DropDown(object sender, EventArgs e)
         {
             // Detached while open so that resizing inside AutoSizeComboBoxWidth cannot trigger the
-            // sizing again.
+            // sizing again; the close handler stays attached to reattach it.
             this.DropDown -= ComboBoxEx_DropDown;
-            this.DropDownClosed -= ComboBoxEx_DropDownClosed;
 
             DrawUtilitiesEx.AutoSizeComboBoxWidth(this);
         }

@@ -101,19 +101,22 @@ namespace DALRERIX.Controls
                 if (r > 0)
                 {
                     // Adds the first visible row so the index counts from the top of the whole
-                    // list, not the visible part.
-                    itemIndex += si.nTrackPos;
+                    // list, not the visible part; the Simple style adds it below, from its field.
                     if (this.DropDownStyle == ComboBoxStyle.Simple)
                     {
                         simpleOffset = si.nTrackPos;
+                    }
+                    else
+                    {
+                        itemIndex += si.nTrackPos;
                     }
                 }
                 // special calculations for the simple style, since the dropdown height
                 // can go lower than the actual height of the items.
                 if (this.DropDownStyle == ComboBoxStyle.Simple)
                 {
-                    // The Simple-style offset from the last scroll read is applied again, as it
-                    // persists in a field.
+                    // The Simple-style offset from the last successful scroll read is applied, as
+                    // it persists in a field.
                     itemIndex += simpleOffset;
                     // Clamps to the last row that fits in DropDownHeight; with height 100 and item
                     // height 15 and offset 0, index over 6 becomes 5.

@@ -96,7 +96,16 @@ namespace TalriRex.Tests
                 combo.DroppedDown = true;
                 Application.DoEvents();
                 combo.DroppedDown = false;
+                Application.DoEvents();
                 Assert.True(combo.DropDownWidth > 200, "DropDownWidth " + combo.DropDownWidth);
+
+                // A later opening sizes the list again, to items added since.
+                int first = combo.DropDownWidth;
+                combo.Items.Add("an even longer item, added after the list was first opened and closed again");
+                combo.DroppedDown = true;
+                Application.DoEvents();
+                combo.DroppedDown = false;
+                Assert.True(combo.DropDownWidth > first, "DropDownWidth " + combo.DropDownWidth);
             }
         }
 
