@@ -77,6 +77,12 @@ namespace TalriRex.Tests
 			err.Parse(Framed(183));
 			Assert.True(err.Response.ResponseIsError());
 			Assert.False(err.Response.ResponseIsCorrupted());
+			// An empty reply is neither NAK nor ERR, and no size match.
+			var empty = new BeeperOnCommand();
+			empty.Response.Parse(new byte[0]);
+			Assert.False(empty.Response.ResponseIsCorrupted());
+			Assert.False(empty.Response.ResponseIsError());
+			Assert.False(empty.Response.ResponseSizeMatch());
 			var status = new SensorStatusCommand(3);
 			status.Parse(Framed(1));
 			Assert.True(((SensorStatusResponse)status.Response).IsDigital);

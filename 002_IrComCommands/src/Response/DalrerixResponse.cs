@@ -50,13 +50,14 @@ namespace IrCom.Commands.Response
 
 		public bool ResponseIsCorrupted()
 		{
-			// Throws on an empty ResponseData; NAK only counts when it is the whole reply.
-			return this.ResponseData != null && this.ResponseData[0] == 182 && this.ActualResponseSize == 1;
+			// NAK only counts when it is the whole reply; the size is checked first, so an empty
+			// reply is no NAK.
+			return this.ResponseData != null && this.ActualResponseSize == 1 && this.ResponseData[0] == 182;
 		}
 
 		public bool ResponseIsError()
 		{
-			return this.ResponseData != null && this.ResponseData[0] == 183 && this.ActualResponseSize == 1;
+			return this.ResponseData != null && this.ActualResponseSize == 1 && this.ResponseData[0] == 183;
 		}
 
 		/// <summary>
