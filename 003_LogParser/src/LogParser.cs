@@ -239,7 +239,7 @@ namespace LogParser
             // Hyphens replace the colons, which are not allowed in file names.
             if (string.IsNullOrWhiteSpace(excelFilename))
             {
-                excelFilename = string.Format("{0}-{1}", _headerBlock.Serial, _headerBlock.LogDateTime.ToString("yyyy-MM-dd HH-mm-ss"));
+                excelFilename = string.Format("{0}-{1}", _headerBlock?.Serial, _headerBlock?.LogDateTime.ToString("yyyy-MM-dd HH-mm-ss"));
             }
 
             try
@@ -352,7 +352,7 @@ namespace LogParser
             var font5 = style5.Font;
             font5.Bold = false;
             font5.Size = this._excelConfiguration.LogDataFontSize;
-            font.Color = Colors.Black;
+            font5.Color = Colors.Black;
 
             style5.HorizontalAlignment = HAlign.Center;
             style5.WrapText = false;
@@ -384,13 +384,13 @@ namespace LogParser
             if (blockData != null)
             {
                 // The decoded log is also written next to the workbook with a .bin extension.
-                var fileNonExtension = Path.GetDirectoryName(excelFilename) + "\\" + Path.GetFileNameWithoutExtension(excelFilename) + ".bin";
+                var fileNonExtension = Path.Combine(Path.GetDirectoryName(excelFilename), Path.GetFileNameWithoutExtension(excelFilename) + ".bin");
                 File.WriteAllBytes(fileNonExtension, blockData);
 
                 try
                 {
                     // Parse unhidden Excel file created from Developer -> hidden version
-                    var unhideExcelFilename = Path.GetDirectoryName(excelFilename) + "\\" + Path.GetFileNameWithoutExtension(excelFilename) + "_out.xlsx";
+                    var unhideExcelFilename = Path.Combine(Path.GetDirectoryName(excelFilename), Path.GetFileNameWithoutExtension(excelFilename) + "_out.xlsx");
                     if (File.Exists(unhideExcelFilename))
                     {
                         File.Delete(unhideExcelFilename);
@@ -401,7 +401,7 @@ namespace LogParser
                     status = ParseLogToExcel(blockData, unhideExcelFilename);
 
                     // Copy over unhid data
-                    if (File.Exists(excelFilename))
+                    if (status.IsExcelWorkbookCreated && File.Exists(excelFilename))
                     {
                         File.Delete(excelFilename);
                         File.Move(unhideExcelFilename, excelFilename);
@@ -636,7 +636,9 @@ namespace LogParser
             column = 2;
             foreach (var sensorConfig in this._product.SensorConfigurations)
             {
-                if (sensorConfig.IsRestricted && !this.DevMode)
+                // Sensors that take no data column (restricted ones outside DevMode, or those
+                // with neither readings nor status) get no header, as in the data rows.
+                if (determineDataLogColumnsForSensorReading(sensorConfig) == 0)
                 {
                     continue;
                 }
@@ -666,8 +668,7 @@ namespace LogParser
                 else if (sensorConfig.Readings.Length > 0)
                 {
                     // Undoes the last column++ when there is no status column, so the next sensor
-                    // starts right after this one's last reading. A sensor with no readings does
-                    // not reach this step, so it still uses its column.
+                    // starts right after this one's last reading.
                     column--;
                 }
             }
@@ -1014,10 +1015,11 @@ namespace LogParser
                     column++;
 
                     // A sensor that was not calibrated leaves its concentration cell blank. The
-                    // status column is still written.
+                    // status column is still written. The concentration is written in the current
+                    // culture, the one setNumber parses with.
                     if (sensorRecord.CalibrationPassFail != CalibrationPassFail.NotCalibrated)
                     {
-                        setNumber(worksheet, row, column, sensorRecord.Concentration.ToString(CultureInfo.InvariantCulture), 1);
+                        setNumber(worksheet, row, column, sensorRecord.Concentration.ToString(CultureInfo.CurrentCulture), 1);
                     }
 
                     setCalibrationPassFailText(worksheet, row, ++column, sensorRecord.CalibrationPassFail);

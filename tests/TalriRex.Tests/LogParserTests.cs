@@ -3,7 +3,11 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using ClosedXML.Excel;
+using System.Globalization;
+using System.Threading;
 using LogParser.Domain;
+using LogParser.Domain.RenrilioPump;
+using LogParser.Utilities;
 using Xunit;
 
 namespace TalriRex.Tests
@@ -14,8 +18,7 @@ namespace TalriRex.Tests
 	{
 		static readonly string Sample = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "sample.bin");
 
-		// The parser writes the re-parsed .bin beside the workbook with a backslash path; without
-		// MONO_IOMAP=all that file lands one folder up, so the workbook goes one folder down.
+		// Each test's workbooks go in a folder of their own.
 		readonly string root = Path.Combine(Path.GetTempPath(), "LogParserTests" + Guid.NewGuid().ToString("N"));
 
 		string Workbook(string name)
@@ -51,13 +54,17 @@ namespace TalriRex.Tests
 			Assert.Contains("2024-05-01 11:00:07\nEnd of File (EOF)", text);
 		}
 
+		// The factory-mode case runs where a comma is the decimal separator.
 		[Theory]
-		[InlineData(false)]
-		[InlineData(true)]
-		public void ParseLogToExcelWritesTheLogSheets(bool devMode)
+		[InlineData(false, "")]
+		[InlineData(true, "de-DE")]
+		public void ParseLogToExcelWritesTheLogSheets(bool devMode, string culture)
 		{
 			var file = Workbook("sample.xlsx");
+			var before = Thread.CurrentThread.CurrentCulture;
+			Thread.CurrentThread.CurrentCulture = culture == "" ? before : new CultureInfo(culture);
 			var status = new LogParser.LogParser(devMode).ParseLogToExcel(Sample, file);
+			Thread.CurrentThread.CurrentCulture = before;
 
 			Assert.Null(status.UnexpectedException);
 			Assert.True(status.IsExcelWorkbookCreated);
@@ -85,6 +92,7 @@ namespace TalriRex.Tests
 				var calibration = workbook.Worksheet("Calibration Log");
 				Assert.Equal(new DateTime(2024, 4, 27, 14, 0, 0), calibration.Cell("A3").GetDateTime());
 				Assert.Equal(25.0, calibration.Cell("B3").GetDouble());
+				Assert.Equal(20.9, calibration.Cell(devMode ? "L3" : "F3").GetDouble());
 				Assert.Equal(devMode ? "Zero\n(mv)" : "Concentration\n(ppm)", calibration.Cell("D2").GetString().Replace(Environment.NewLine, "\n"));
 				Assert.Equal("TALRIREX SAMPLE STAND-IN", calibration.Row(3).CellsUsed().Last().GetString());
 
@@ -112,6 +120,50 @@ namespace TalriRex.Tests
 			Assert.Null(parser.ExtractBlock(Sample, 'Q'));
 		}
 
+		static byte[] Header(char code)
+		{
+			return new byte[] { 0xFF, 0x93, 0x93, 0xFF, (byte)'[', (byte)code, (byte)']', (byte)' ' };
+		}
+
+		[Fact]
+		public void ExtractBlockFindsABlockAtTheStartAndNoneWhenEmpty()
+		{
+			var bytes = Header('X').Concat(new byte[] { 1, 2, 3 }).Concat(Header('E')).Concat(Header('B')).Concat(new byte[] { 4 }).ToArray();
+
+			Assert.Equal(new byte[] { 1, 2, 3 }, LogBlockFind.ExtractBlock(bytes, 'X'));
+			Assert.Null(LogBlockFind.ExtractBlock(bytes, 'E'));
+			Assert.Equal(new byte[] { 4 }, LogBlockFind.ExtractBlock(bytes, 'B'));
+		}
+
+		// After a record that fails, six good ones are held back; the seventh commits them and
+		// is kept itself.
+		[Fact]
+		public void DataLogRecoveryKeepsTheRecordThatEndsIt()
+		{
+			var data = new byte[] { 0xFF, 0xA5, 0xA5, 0xFF, 0x14, 0x40, 0x1E, 0x32, 0x66, 0x55 }
+				.Concat(Enumerable.Repeat((byte)0x10, 40)).Concat(new byte[] { 0xFF, 0xFF, 0xFF, 0xFF }).ToArray();
+			var block = new DataLogBlock();
+
+			block.Parse(data, new ProductRenrilioPump(), Common.Logging.LogManager.GetLogger("test"));
+
+			Assert.Equal(41, block.Records.OfType<DataLogTimeStamp>().Count());
+		}
+
+		[Fact]
+		public void PumpUnitOptionsKeepThePumpFlags()
+		{
+			var unit = new RenrilioPumpUnitSensorConfiguration().ParseOptions(new byte[] { 0x40, 0, 0, 0 });
+
+			Assert.IsType<RenrilioPumpUnitSensorConfiguration>(unit);
+			Assert.True(unit.FlagOptions.Single(f => f.FlagName.StartsWith("Pump")).On);
+		}
+
+		[Fact]
+		public void HexStringGroupsBytePairs()
+		{
+			Assert.Equal("0x0102 0304" + Environment.NewLine, new byte[] { 1, 2, 3, 4 }.ToHexString());
+		}
+
 		[Fact]
 		public void ReParseExcelRebuildsTheWorkbookInPlace()
 		{
@@ -130,6 +182,35 @@ namespace TalriRex.Tests
 			Assert.False(File.Exists(Workbook("sample_out.xlsx")));
 			using (var workbook = new XLWorkbook(file))
 				Assert.Equal(11.2, workbook.Worksheet("Event Log").Cell("C3").GetDouble());
+
+			// A bare file name stays in the current folder.
+			File.Delete(Workbook("sample.bin"));
+			var before = Environment.CurrentDirectory;
+			Environment.CurrentDirectory = Path.GetDirectoryName(file);
+			try
+			{
+				Assert.True(new LogParser.LogParser().ReParseExcel("sample.xlsx").IsExcelWorkbookCreated);
+			}
+			finally
+			{
+				Environment.CurrentDirectory = before;
+			}
+			Assert.True(File.Exists(Workbook("sample.bin")));
+		}
+
+		[Fact]
+		public void ReParseExcelKeepsTheWorkbookWhenTheNewOneFails()
+		{
+			var file = Workbook("sample.xlsx");
+			Assert.True(new LogParser.LogParser().ParseLogToExcel(Sample, file).IsExcelWorkbookCreated);
+			// A folder where the new workbook would go makes saving it fail.
+			Directory.CreateDirectory(Workbook("sample_out.xlsx"));
+
+			var status = new LogParser.LogParser().ReParseExcel(file);
+
+			Assert.False(status.IsExcelWorkbookCreated);
+			Assert.NotNull(status.UnexpectedException);
+			Assert.True(File.Exists(file));
 		}
 
 		[Theory]
@@ -143,12 +224,15 @@ namespace TalriRex.Tests
 
 			var parsed = new LogParser.LogParser().ParseLog(log);
 			var converted = new LogParser.LogParser().ParseLogToExcel(log, Workbook("bad.xlsx"));
+			var unnamed = new LogParser.LogParser().ParseLogToExcel(log, null);
 
 			Assert.NotNull(parsed.UnexpectedException);
 			Assert.Equal(Product.Unknown, parsed.Product);
 			Assert.NotNull(converted.UnexpectedException);
 			Assert.False(converted.IsExcelWorkbookCreated);
 			Assert.False(File.Exists(Workbook("bad.xlsx")));
+			Assert.NotNull(unnamed.UnexpectedException);
+			Assert.False(unnamed.IsExcelWorkbookCreated);
 		}
 	}
 }

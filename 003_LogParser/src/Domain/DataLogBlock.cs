@@ -124,8 +124,8 @@ namespace LogParser.Domain
                                 potentialErrorData.Add(dataLogRecord);
                             } else
                             {
-                                // The record that ends recovery is neither committed nor buffered,
-                                // but index still moves past it.
+                                // The record that ends recovery is committed with the buffer.
+                                potentialErrorData.Add(dataLogRecord);
                                 records.AddRange(potentialErrorData);   // Add everything from ad-hoc recovery mode (even records that might not be valid, nonetheless they will be 'add-table')
                                 foreach (var record in potentialErrorData)
                                 {

@@ -37,14 +37,13 @@ namespace LogParser.Domain
             nextBlockStart[4] = System.Convert.ToByte('[');
 
             startIndex = bytes.IndexOfArray(marker, 0);
-            // A match at index 0 is treated as not found, because the check is greater than zero.
-            if (startIndex > 0)
+            if (startIndex >= 0)
             {
                 // get the first index after marker
                 startIndex += marker.Length;
 
-                // now run and find the next one
-                var endOfBlockIndex = bytes.IndexOfArray(nextBlockStart, (uint)(startIndex + 1));
+                // now run and find the next one; a header right after the marker means an empty block
+                var endOfBlockIndex = bytes.IndexOfArray(nextBlockStart, (uint)startIndex);
                 if (endOfBlockIndex < 0)
                 {
                     // go to end of file

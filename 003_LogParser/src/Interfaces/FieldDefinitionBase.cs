@@ -40,9 +40,9 @@ namespace LogParser.Interfaces
 
     protected byte[] ExtractFieldBytes(byte[] rawData)
     {
-      // The "+1" means the data must hold at least one byte beyond the field. For example, Index 4
-      // with length 2 needs 7 bytes, not 6.
-      int expectedMinimumLength = Index + FieldLength + ZERO_INDEX_OFFSET;
+      // The field's last byte is at Index + FieldLength - 1; the data must reach it. For example,
+      // Index 4 with length 2 needs 6 bytes.
+      int expectedMinimumLength = Index + FieldLength - 1 + ZERO_INDEX_OFFSET;
       if (rawData.Length < expectedMinimumLength)
       {
         throw new Exceptions.RawDataInvalidLengthException(typeof(T).Name, rawData, Name, Index, FieldLength);

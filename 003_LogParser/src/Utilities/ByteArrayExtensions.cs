@@ -157,7 +157,7 @@ namespace LogParser.Utilities
     {
       const string hexLookup = "0123456789ABCDEF";
       var retVal = new StringBuilder(me.Length * 2);
-      int byteCount = 1;
+      int byteCount = 0;
 
       for (int i = 0; i < me.Length; i++)
       {
@@ -171,11 +171,11 @@ namespace LogParser.Utilities
         retVal.Append(hexLookup[(int)(me[i] / 16)]);
         retVal.Append(hexLookup[(int)(me[i] % 16)]);
 
-        if ((byteCount % 2 == 0) && (byteCount % 6 != 0))
+        if ((byteCount % 2 == 0) && (byteCount % 4 != 0))
         {
           retVal.Append(" ");
         }
-        else if (byteCount % 6 == 0)
+        else if (byteCount % 4 == 0)
         {
           retVal.AppendLine(string.Empty);
         }

@@ -64,14 +64,13 @@ namespace LogParser.Domain.RenrilioPump
         /// <param name="data">4 bytes to parse</param>
         public override ISensorConfiguration ParseOptions(byte[] data)
         {
-            // Input must be exactly 4 bytes. The parsed result is built from
-            // RenrilioUnitSensorConfiguration, not this pump class.
+            // Input must be exactly 4 bytes.
             if (data.Length != 4)
             {
                 throw new System.ArgumentException();
             }
 
-            var newSensorConfig = new RenrilioUnitSensorConfiguration();
+            var newSensorConfig = new RenrilioPumpUnitSensorConfiguration();
             return ParseOptions(newSensorConfig, data);
         }
         public override ISensorConfiguration ParseReadings(byte[] data)
@@ -82,7 +81,7 @@ namespace LogParser.Domain.RenrilioPump
                 throw new System.ArgumentException();
             }
 
-            var newSensorConfig = new RenrilioUnitSensorConfiguration();
+            var newSensorConfig = new RenrilioPumpUnitSensorConfiguration();
             return ParseReadings(newSensorConfig, data);
         }
     }
