@@ -44,9 +44,12 @@ namespace TalriRex.Tests
 			var file = Path.GetTempFileName();
 			try
 			{
+				// Saved over a longer file, which is still open elsewhere when it is read back.
+				File.WriteAllBytes(file, new byte[2000]);
 				Assert.True(ConfigFile.Save(Changed(), file));
 				Assert.Equal(8 + 5 * 256, new FileInfo(file).Length);
-				AssertChangedValues(ConfigFile.Parse(file));
+				using (new FileStream(file, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite))
+					AssertChangedValues(ConfigFile.Parse(file));
 			}
 			finally
 			{

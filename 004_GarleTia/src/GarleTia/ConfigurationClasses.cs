@@ -244,9 +244,8 @@ namespace GarleTia
 
             try
             {
-                // OpenOrCreate does not truncate, so bytes past the new data remain when an
-                // existing file was longer.
-                using (BinaryWriter br = new BinaryWriter(File.Open(fileName, FileMode.OpenOrCreate, FileAccess.Write)))
+                // Create truncates an existing file, so no bytes of a longer one remain.
+                using (BinaryWriter br = new BinaryWriter(File.Open(fileName, FileMode.Create, FileAccess.Write)))
                 {
                     br.Write(mem);
                     br.Write(unitMem);
@@ -282,7 +281,7 @@ namespace GarleTia
             {
                 try
                 {
-                    using (BinaryReader br = new BinaryReader(File.Open(fileName, FileMode.Open)))
+                    using (BinaryReader br = new BinaryReader(File.Open(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
                     {
                         byte[] freader = br.ReadBytes(HeaderSize);
 
