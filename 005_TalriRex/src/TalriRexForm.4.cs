@@ -359,11 +359,11 @@ namespace TalriRex
                 var narr = new byte[arr.Length];
                 for(int i=0;i<sa.Length;i++)
                 {
-                    uint temp;
+                    byte temp;
                     // The default integer style allows leading and trailing spaces, so the width-3
-                    // padding written by ArrayTo2dText parses back.
-                    if(UInt32.TryParse(sa[i], out temp))
-                        narr[i] = (byte) temp;
+                    // padding written by ArrayTo2dText parses back; a value past 255 is a bad token.
+                    if(Byte.TryParse(sa[i], out temp))
+                        narr[i] = temp;
                     else
                         return;
                 }
@@ -381,9 +381,9 @@ namespace TalriRex
                 var narr = new sbyte[arr.Length];
                 for (int i = 0; i < sa.Length; i++)
                 {
-                    int temp;
-                    if (Int32.TryParse(sa[i], out temp))
-                        narr[i] = (sbyte)temp;
+                    sbyte temp;
+                    if (SByte.TryParse(sa[i], out temp))
+                        narr[i] = temp;
                     else
                         return;
                 }

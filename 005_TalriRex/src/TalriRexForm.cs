@@ -453,8 +453,9 @@ namespace TalriRex
             // well as for this window.
             Application.AddMessageFilter(this);
 
-            // RestoreSettings runs here and again from TalriRexShown, so each step in it,
-            // including the section toggles, executes twice per start.
+            // RestoreSettings runs here and again from TalriRexShown. Before the window is shown
+            // every section body reads as hidden, so the toggles here only expand; the run from
+            // TalriRexShown collapses the sections whose bit is cleared.
             RestoreSettings();
 
             // SpecifyKind only relabels the kind and does not shift the clock value. Later
@@ -551,9 +552,10 @@ namespace TalriRex
             if (m.Msg == WM_MOUSEWHEEL)
             {
                 // For a wheel message, lParam holds the cursor's screen position: x in the low 16
-                // bits and y in the high 16 bits. WindowFromPoint expects screen coordinates, so
-                // no client conversion is needed.
-                var pt = new Point(m.LParam.ToInt32() & 0xFFFF, m.LParam.ToInt32() >> 16);
+                // bits and y in the high 16 bits, both signed, as left of or above the primary
+                // screen. WindowFromPoint expects screen coordinates, so no client conversion is
+                // needed.
+                var pt = new Point((short)(m.LParam.ToInt32() & 0xFFFF), m.LParam.ToInt32() >> 16);
                 var hControl = WindowFromPoint(pt);
                 // The message is forwarded only when the window under the cursor differs from the
                 // current target and is known to Control.FromHandle in this process. A wheel over
@@ -667,6 +669,7 @@ namespace TalriRex
             var about = new DALRERIX.Controls.About.AboutBox(Assembly.GetExecutingAssembly());
             about.OkButtonClicked += new EventHandler(AboutOkClicked);
             about.ShowDialog();
+            about.Dispose();
             // This runs after ShowDialog returns, so it sees any factoryMode change made by
             // AboutOkClicked.
             FactoryModeUpdate();
@@ -777,6 +780,7 @@ namespace TalriRex
             // The main window is blocked until it closes.
             PumpCal calPumpForm = new PumpCal(_irWorker);
             calPumpForm.ShowDialog(this);
+            calPumpForm.Dispose();
         }
 
         #endregion

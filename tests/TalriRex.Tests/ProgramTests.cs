@@ -253,6 +253,15 @@ namespace TalriRex.Tests
             Assert.False(Num("pumpDutyCal").ReadOnly);
             this.form.GetType().GetMethod("HeaderClick", Any).Invoke(this.form, new object[] { Get<Panel>(this.form, "basicHeader"), EventArgs.Empty });
             Assert.False(Get<Panel>(this.form, "basicPanel").Visible);
+            // A battery or pump table holding a value past its byte's range is not taken.
+            Unit unit = Get<RenrilioPump>(this.form, "_renrilio").Unit;
+            byte[] battery = unit.BatCapacity.ToArray();
+            sbyte[] pump = unit.PumpDutyOffset.ToArray();
+            Get<TextBox>(this.form, "battery").Text = string.Join(",", Enumerable.Repeat("300", battery.Length));
+            Get<TextBox>(this.form, "pump").Text = string.Join(",", Enumerable.Repeat("200", pump.Length));
+            this.form.GetType().GetMethod("RenrilioUiToCfg", Any).Invoke(this.form, null);
+            Assert.Equal(battery, unit.BatCapacity);
+            Assert.Equal(pump, unit.PumpDutyOffset);
         }
 
         // Job 7: the About box shows the assembly; factory mode shows the factory panel and tools.
