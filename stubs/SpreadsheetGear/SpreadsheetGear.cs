@@ -1,5 +1,5 @@
 // A small working stand-in for SpreadsheetGear, which no package registry serves. It holds only the
-// types and members the log parser (003_LogParser) calls, written from those calls, and hands the
+// types and members the log parser (LogParser/) calls, written from those calls, and hands the
 // real work to ClosedXML. Row and column indexes are 0-based, as the callers use them.
 namespace SpreadsheetGear
 {

@@ -1,7 +1,7 @@
 #!/usr/bin/env python3
 """Writes sample.bin beside this script: a small "Multi Gas Clip Pump" log in the layout that
 LogDownload.WriteBin writes (text header, then the [X] configuration image and the [E], [B], [C]
-and [D] logs, each opened by the 12-byte block header), with records laid out as 003_LogParser
+and [D] logs, each opened by the 12-byte block header), with records laid out as LogParser
 reads them. Every number is little-endian; times are Unix seconds."""
 import calendar
 import os
