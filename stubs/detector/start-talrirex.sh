@@ -6,7 +6,7 @@
 set -eu
 cd "$(dirname "$0")/../.."
 bash stubs/detector/build.sh
-dotnet build 005_TalriRex/TalriRex.csproj -v q -nologo
+dotnet build TalriRex/TalriRex.csproj -v q -nologo
 python3 stubs/detector/detector.py --link COM1 --log tests/data/sample.bin &
 trap 'kill $!' EXIT
-MONO_IOMAP=all LD_PRELOAD="$PWD/stubs/detector/bin/ptyioctl.so" mono 005_TalriRex/bin/Debug/net48/TalriRex.exe
+MONO_IOMAP=all LD_PRELOAD="$PWD/stubs/detector/bin/ptyioctl.so" mono TalriRex/bin/Debug/net48/TalriRex.exe
