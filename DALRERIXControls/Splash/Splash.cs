@@ -45,7 +45,7 @@ namespace DALRERIX.Controls.Splash
 
             // The wait form runs on a pool thread so it keeps repainting while the calling UI
             // thread is busy.
-            ThreadPool.QueueUserWorkItem(delegate(object q)
+            ThreadPool.QueueUserWorkItem(delegate(object state)
             {
                 //create a new window in this new thread
                 using (WaitForm splashWindow = new WaitForm(msg))
