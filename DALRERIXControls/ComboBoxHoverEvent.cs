@@ -81,7 +81,7 @@ namespace DALRERIX.Controls
                     // its height.
                     yPos = cursorPos.Y - this.Size.Height - 1;
                 }
-                int TempY = yPos;
+                int listY = yPos;
                 // the next 3 lines are all about translating the mouse position to an item index
                 // we're basically doing integer division, with integer truncation
                 while (yPos >= ItemHeight)
@@ -126,7 +126,7 @@ namespace DALRERIX.Controls
                     }
                 }
                 // if the mouse xPos isn't in some kind of nullzone, access the event
-                if (xPos <= (this.Width - SCROLLBAR_WIDTH) && (xPos >= 1 && TempY >= 0))
+                if (xPos <= (this.Width - SCROLLBAR_WIDTH) && (xPos >= 1 && listY >= 0))
                 {
                     //declare a HoverEventArgs type object that we'll pass to the event invoker
                     HoverEventArgs newHover = new HoverEventArgs();
