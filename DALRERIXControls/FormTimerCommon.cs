@@ -3,20 +3,20 @@ using System.Drawing.Drawing2D;
 
 namespace DALRERIX.Controls
 {
+    /// <summary>
+    /// Direction of a rotation.
+    /// </summary>
     public enum Direction
     {
-        /// <summary>
-        /// Direction of a rotation.
-        /// </summary>
         Clockwise,
         AntiClockwise
     }
 
+    /// <summary>
+    /// Shape or motion of a drawn indicator.
+    /// </summary>
     public enum Orientation
     {
-        /// <summary>
-        /// Shape or motion of a drawn indicator.
-        /// </summary>
         Circle,
         Arc,
         Rotate
