@@ -12,7 +12,7 @@ using Xunit;
 
 namespace TalriRex.Tests
 {
-    // Controls of part 001. Forms need DISPLAY (Xvfb). ComboBoxHoverEvent's Hover is not tested:
+    // The controls (DALRERIXControls). Forms need DISPLAY (Xvfb). ComboBoxHoverEvent's Hover is not tested:
     // its WndProc P/Invokes user32.dll GetScrollInfo, which Mono does not have.
     public class ControlsTests
     {
