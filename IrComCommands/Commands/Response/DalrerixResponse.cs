@@ -52,12 +52,12 @@ namespace IrCom.Commands.Response
 		{
 			// NAK only counts when it is the whole reply; the size is checked first, so an empty
 			// reply is no NAK.
-			return this.ResponseData != null && this.ActualResponseSize == 1 && this.ResponseData[0] == 182;
+			return this.ResponseData != null && this.ActualResponseSize == 1 && this.ResponseData[0] == NAK;
 		}
 
 		public bool ResponseIsError()
 		{
-			return this.ResponseData != null && this.ActualResponseSize == 1 && this.ResponseData[0] == 183;
+			return this.ResponseData != null && this.ActualResponseSize == 1 && this.ResponseData[0] == ERR;
 		}
 
 		/// <summary>
