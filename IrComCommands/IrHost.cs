@@ -8,6 +8,7 @@ using System.Threading;
 using IrCom.Commands;
 using IrCom.Commands.Request;
 using IrCom.Commands.Response;
+using IrCom.Utilities;
 
 namespace IrCom
 {
@@ -68,7 +69,7 @@ namespace IrCom
 		/// </summary>
 		public IResponse IrHostCommand(DALRERIXCommand cmd, int retries, int timeoutMs)
 		{
-			byte[] reply = new byte[cmd.Response.ExpectedResponseSize() + 2];
+			byte[] reply = new byte[cmd.Response.ExpectedResponseSize() + CRCChecksum.Size];
 			for (int attempt = 0; attempt <= retries; attempt++)
 			{
 				this.port.DiscardInBuffer();
