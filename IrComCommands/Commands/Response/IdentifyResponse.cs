@@ -145,7 +145,7 @@ namespace IrCom.Commands.Response
 			{
 				DateTime dateTime = new DateTime(1970, 1, 1, 0, 0, 0, 0);
 				// The raw value is seconds since 1970-01-01.
-				return dateTime.AddSeconds((double)Convert.ToInt64(this.DateTimeUnParsed));
+				return dateTime.AddSeconds(this.DateTimeUnParsed);
 			}
 		}
 
@@ -158,7 +158,7 @@ namespace IrCom.Commands.Response
 				// time field.
 				if (this.firmwareRevisionRaw == 0)
 				{
-					result = (float)(this.dateTimeRaw & 16777215);
+					result = this.dateTimeRaw & 16777215;
 				}
 				else
 				{
@@ -166,12 +166,12 @@ namespace IrCom.Commands.Response
 					{
 						// For test stations the sensors byte serves as the whole number and the
 						// revision byte as hundredths; for example 25 and 3 give 3.25.
-						result = (float)this.FirmwareRevisionUnParsed / 100f + (float)this.SensorsPresentUnParsed;
+						result = this.FirmwareRevisionUnParsed / 100f + this.SensorsPresentUnParsed;
 					}
 					else
 					{
 						// For example a byte of 42 gives 4.2.
-						result = (float)this.FirmwareRevisionUnParsed / 10f;
+						result = this.FirmwareRevisionUnParsed / 10f;
 					}
 				}
 				return result;
@@ -198,7 +198,7 @@ namespace IrCom.Commands.Response
 					}
 					else
 					{
-						result = ((float)this.FirmwareRevisionUnParsed / 10f).ToString();
+						result = (this.FirmwareRevisionUnParsed / 10f).ToString();
 					}
 				}
 				return result;
