@@ -225,36 +225,26 @@ namespace IrCom.Commands.Response
 		/// </summary>
 		public static string IdString(IdentifyResponse.Ids id)
 		{
-			string result;
 			switch (id)
 			{
 			case IdentifyResponse.Ids.SingleGasClip:
-				result = "Single Gas";
-				return result;
+				return "Single Gas";
 			case IdentifyResponse.Ids.TestStationSingleGasClip:
-				result = "Test Station Single Gas";
-				return result;
+				return "Test Station Single Gas";
 			case IdentifyResponse.Ids.ProtegeZm:
-				result = "Protege ZM";
-				return result;
+				return "Protege ZM";
 			case IdentifyResponse.Ids.TestStationProtegeZm:
-				result = "Test Station Protege ZM";
-				return result;
+				return "Test Station Protege ZM";
 			case IdentifyResponse.Ids.RenrirenClip:
-				result = "Renriren";
-				return result;
+				return "Renriren";
 			case IdentifyResponse.Ids.TestStationRenrirenClip:
-				result = "Test Station Renriren";
-				return result;
+				return "Test Station Renriren";
 			case IdentifyResponse.Ids.MultiGasClip:
-				result = "Multi Gas";
-				return result;
+				return "Multi Gas";
 			case IdentifyResponse.Ids.MultiGasClipPump:
-				result = "Multi Gas Pump";
-				return result;
+				return "Multi Gas Pump";
 			}
-			result = string.Empty;
-			return result;
+			return string.Empty;
 		}
 
 		/// <summary>
@@ -262,36 +252,26 @@ namespace IrCom.Commands.Response
 		/// </summary>
 		public static string IdStringShort(IdentifyResponse.Ids id)
 		{
-			string result;
 			switch (id)
 			{
 			case IdentifyResponse.Ids.SingleGasClip:
-				result = "SG";
-				return result;
+				return "SG";
 			case IdentifyResponse.Ids.TestStationSingleGasClip:
-				result = "SG TS";
-				return result;
+				return "SG TS";
 			case IdentifyResponse.Ids.ProtegeZm:
-				result = "PZM";
-				return result;
+				return "PZM";
 			case IdentifyResponse.Ids.TestStationProtegeZm:
-				result = "PZM TS";
-				return result;
+				return "PZM TS";
 			case IdentifyResponse.Ids.RenrirenClip:
-				result = "CRW";
-				return result;
+				return "CRW";
 			case IdentifyResponse.Ids.TestStationRenrirenClip:
-				result = "CRW TS";
-				return result;
+				return "CRW TS";
 			case IdentifyResponse.Ids.MultiGasClip:
-				result = "MG";
-				return result;
+				return "MG";
 			case IdentifyResponse.Ids.MultiGasClipPump:
-				result = "MG/P";
-				return result;
+				return "MG/P";
 			}
-			result = string.Empty;
-			return result;
+			return string.Empty;
 		}
 	}
 }
