@@ -36,9 +36,7 @@ namespace IrCom.Commands.Request
 			set
 			{
 				// Setting the code replaces every command byte with this single byte.
-				byte[] bytes = new byte[1];
-				bytes[0] = value;
-				this.commandData = bytes;
+				this.commandData = new byte[] { value };
 			}
 		}
 
