@@ -158,7 +158,7 @@ namespace IrCom.Commands.Response
 				// time field.
 				if (this.firmwareRevisionRaw == 0)
 				{
-					result = this.dateTimeRaw & 16777215;
+					result = this.dateTimeRaw & 0xFFFFFF;
 				}
 				else
 				{
@@ -187,7 +187,7 @@ namespace IrCom.Commands.Response
 				{
 					// Prints byte 0, then byte 1, then byte 2 of the time field; for example
 					// 0x030201 prints "1.2.3".
-					result = string.Format("{0}.{1}.{2}", this.dateTimeRaw & 255, (this.dateTimeRaw & 65280) >> 8, (this.dateTimeRaw & 16711680) >> 16);
+					result = string.Format("{0}.{1}.{2}", this.dateTimeRaw & 0xFF, (this.dateTimeRaw & 0xFF00) >> 8, (this.dateTimeRaw & 0xFF0000) >> 16);
 				}
 				else
 				{
