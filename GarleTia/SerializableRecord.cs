@@ -7,12 +7,12 @@ interface SerializableRecord
     /// <summary>
     /// Parse a section of memory
     /// </summary>
-    bool Parse(byte[] p0, uint p1, uint p2);
+    bool Parse(byte[] mem, uint index, uint len);
 
     /// <summary>
     /// Build memory for a section of settings
     /// </summary>
-    byte[] Generate(uint p0);
+    byte[] Generate(uint len);
 
     /// <summary>
     /// Restores factory defaults
