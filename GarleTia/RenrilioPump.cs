@@ -24,8 +24,8 @@ namespace GarleTia
             Pump,
         }
 
-        Unit fi;
-        Gas[] fj;
+        Unit unit;
+        Gas[] gases;
 
         public RenrilioPump()
         {
@@ -42,13 +42,13 @@ namespace GarleTia
 
         public Unit Unit
         {
-            get { return fi; }
-            set { fi = value; }
+            get { return unit; }
+            set { unit = value; }
         }
         public Gas[] Gas
         {
-            get { return fj; }
-            set { fj = value; }
+            get { return gases; }
+            set { gases = value; }
         }
 
         public void FactoryDefaults()
@@ -73,10 +73,10 @@ namespace GarleTia
         public string Header()
         {
             // The first gas's header is repeated for all four gas sections.
-            var gh = Gas[0].Header();
+            var gasHeader = Gas[0].Header();
             return string.Format("{0}{1}{2}{3}{4}",
                 Unit.Header(),
-                gh, gh, gh, gh);
+                gasHeader, gasHeader, gasHeader, gasHeader);
         }
 
         /// <summary>
