@@ -221,9 +221,9 @@ namespace GarleTia
 
         public static bool Save(RenrilioPump renrilioPump, string fileName)
         {
-            byte[] mem = new byte[8];
-            mem[0] = 1;
-            mem[0x01] = 7;
+            byte[] mem = new byte[HeaderSize];
+            mem[0] = HeaderVersion;
+            mem[0x01] = ProductId;
 
             byte[] unitMem = renrilioPump.Unit.Generate();
             int totalLen = unitMem.Length;
@@ -238,7 +238,7 @@ namespace GarleTia
 
             // The length field counts the 8-byte header plus all blocks; for example a 256-byte
             // unit and four 256-byte gases give 1288. Totals over 65535 wrap in the ushort cast.
-            Array.Copy((BitConverter.GetBytes((ushort)(totalLen + 8))), 0, mem, 2, 2);
+            Array.Copy((BitConverter.GetBytes((ushort)(totalLen + HeaderSize))), 0, mem, 2, 2);
 
             bool retval = false;
 
@@ -272,7 +272,7 @@ namespace GarleTia
             // The expected size assumes exactly four gas blocks, each the size of a
             // default-generated first gas block; any other count or size is rejected before the
             // file is opened.
-            int expectedLen = unitLen + 4 * gasLen + HeaderSize;
+            int expectedLen = unitLen + RenrilioPump.NumGases * gasLen + HeaderSize;
             bool okay = false;
             FileInfo fi = new FileInfo(fileName);
 
@@ -288,8 +288,8 @@ namespace GarleTia
                         // Accepts only header version 1 and product 7, matching what Save writes,
                         // and a length field equal to the file size; the length is read as a
                         // signed 16-bit value.
-                        if (freader[0] == (byte)1 &&
-                        freader[1] == (byte)7 &&
+                        if (freader[0] == HeaderVersion &&
+                        freader[1] == ProductId &&
                         System.BitConverter.ToInt16(freader, 2) == expectedLen)
                         {
                             okay = true;
