@@ -295,10 +295,10 @@ namespace GarleTia
                             okay = true;
                             // okay is only ever cleared here, so every block is still read and
                             // parsed, and a single failed parse makes the whole load return null.
-                            okay &= renrilioPump.Unit.Parse(br.ReadBytes(unitLen), (uint)0, (uint)0);
+                            okay &= renrilioPump.Unit.Parse(br.ReadBytes(unitLen), 0, 0);
                             foreach (Gas gas in renrilioPump.Gas)
                             {
-                                okay &= gas.Parse(br.ReadBytes(gasLen), (uint)0, (uint)0);
+                                okay &= gas.Parse(br.ReadBytes(gasLen), 0, 0);
                             }
                         }
                         br.Close();
