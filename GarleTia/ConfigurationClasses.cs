@@ -221,9 +221,9 @@ namespace GarleTia
 
         public static bool Save(RenrilioPump renrilioPump, string fileName)
         {
-            byte[] mem = new byte[HeaderSize];
-            mem[0] = HeaderVersion;
-            mem[0x01] = ProductId;
+            byte[] header = new byte[HeaderSize];
+            header[0] = HeaderVersion;
+            header[0x01] = ProductId;
 
             byte[] unitMem = renrilioPump.Unit.Generate();
             int totalLen = unitMem.Length;
@@ -238,22 +238,22 @@ namespace GarleTia
 
             // The length field counts the 8-byte header plus all blocks; for example a 256-byte
             // unit and four 256-byte gases give 1288. Totals over 65535 wrap in the ushort cast.
-            Array.Copy((BitConverter.GetBytes((ushort)(totalLen + HeaderSize))), 0, mem, 2, 2);
+            Array.Copy((BitConverter.GetBytes((ushort)(totalLen + HeaderSize))), 0, header, 2, 2);
 
             bool retval = false;
 
             try
             {
                 // Create truncates an existing file, so no bytes of a longer one remain.
-                using (BinaryWriter br = new BinaryWriter(File.Open(fileName, FileMode.Create, FileAccess.Write)))
+                using (BinaryWriter bw = new BinaryWriter(File.Open(fileName, FileMode.Create, FileAccess.Write)))
                 {
-                    br.Write(mem);
-                    br.Write(unitMem);
+                    bw.Write(header);
+                    bw.Write(unitMem);
                     foreach (byte[] b in gasMems)
                     {
-                        br.Write(b);
+                        bw.Write(b);
                     }
-                    br.Close();
+                    bw.Close();
                     retval = true;
                 }
             }
@@ -283,14 +283,14 @@ namespace GarleTia
                 {
                     using (BinaryReader br = new BinaryReader(File.Open(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
                     {
-                        byte[] freader = br.ReadBytes(HeaderSize);
+                        byte[] header = br.ReadBytes(HeaderSize);
 
                         // Accepts only header version 1 and product 7, matching what Save writes,
                         // and a length field equal to the file size; the length is read as a
                         // signed 16-bit value.
-                        if (freader[0] == HeaderVersion &&
-                        freader[1] == ProductId &&
-                        System.BitConverter.ToInt16(freader, 2) == expectedLen)
+                        if (header[0] == HeaderVersion &&
+                        header[1] == ProductId &&
+                        System.BitConverter.ToInt16(header, 2) == expectedLen)
                         {
                             okay = true;
                             // okay is only ever cleared here, so every block is still read and
