@@ -227,9 +227,9 @@ namespace GarleTia
         internal static string Columns(ConfigBase record, bool names)
         {
             var fields = record.GetType().GetProperties()
-                .Select(p => new { p, a = (global::SerializationSequencer.Attributes.SerializationSequenceAttribute)Attribute.GetCustomAttribute(p, typeof(global::SerializationSequencer.Attributes.SerializationSequenceAttribute)) })
-                .Where(f => f.a != null)
-                .OrderBy(f => f.a.Order)
+                .Select(p => new { p, attribute = (global::SerializationSequencer.Attributes.SerializationSequenceAttribute)Attribute.GetCustomAttribute(p, typeof(global::SerializationSequencer.Attributes.SerializationSequenceAttribute)) })
+                .Where(f => f.attribute != null)
+                .OrderBy(f => f.attribute.Order)
                 .Select(f => names ? f.p.Name : Text(f.p.GetValue(record, null)));
             return string.Join("\t", fields) + Environment.NewLine;
         }
