@@ -1,6 +1,6 @@
 namespace TalriRex {
     partial class TalriRexForm {
-        private void InitializeComponentPart6() {
+        private void EndInitAndResumeLayout() {
             //  
             // pictureBox3  
             //  

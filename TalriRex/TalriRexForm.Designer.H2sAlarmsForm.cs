@@ -1,6 +1,6 @@
 namespace TalriRex {
     public partial class TalriRexForm : System.Windows.Forms.Form, System.Windows.Forms.IMessageFilter {
-        void InitializeComponentPart5() {
+        void InitializeH2sAlarmsAndForm() {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TalriRexForm));
             // 
             // spanH2s

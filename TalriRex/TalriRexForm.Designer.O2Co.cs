@@ -11,7 +11,7 @@ namespace TalriRex
         /// <summary>
         /// Decimal arrays {lo,mid,hi,flags}: flags 65536 means tenths, e.g. 32767 → 3276.7.
         /// </summary>
-        private void InitializeComponentPart4()
+        private void InitializeO2AndCo()
         {
             this.revisionO2.Value = new decimal(new int[] {
             0,

@@ -10,7 +10,7 @@ namespace TalriRex
         /// <summary>
         /// Lays out option sections; each header's panel, label and icon share HeaderClick.
         /// </summary>
-        private void InitializeComponentPart2()
+        private void InitializeSections()
         {
             this.basicO2.Controls.Add(this.highAlarmO2);
             this.basicO2.Location = new System.Drawing.Point(500, 31);

@@ -5,7 +5,7 @@ namespace TalriRex
 {
    public partial class TalriRexForm : System.Windows.Forms.Form, System.Windows.Forms.IMessageFilter
    {
-      private void InitializeComponentPart3()
+      private void InitializeStatisticsAndLel()
       {
          // 
          // label74

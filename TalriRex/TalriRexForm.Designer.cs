@@ -1083,11 +1083,11 @@ namespace TalriRex {
             // basicO2
             // 
             this.basicO2.Controls.Add(this.lowAlarmO2);
-            this.InitializeComponentPart2();
-            this.InitializeComponentPart3();
-            this.InitializeComponentPart4();
-            this.InitializeComponentPart5();
-            this.InitializeComponentPart6();
+            this.InitializeSections();
+            this.InitializeStatisticsAndLel();
+            this.InitializeO2AndCo();
+            this.InitializeH2sAlarmsAndForm();
+            this.EndInitAndResumeLayout();
         }
     }
 }
