@@ -441,11 +441,11 @@ namespace TalriRex
             // There are five windows of 0x100 (256) bytes each, starting at 0x40008 and spaced
             // 0x108 apart, giving 1280 bytes in all. WriteBin parses only the first window as the
             // unit configuration.
-            mem.Add(new IrMem(0x40008, 0x00000100));
-            mem.Add(new IrMem(0x40110, 0x00000100));
-            mem.Add(new IrMem(0x40218, 0x00000100));
-            mem.Add(new IrMem(0x40320, 0x00000100));
-            mem.Add(new IrMem(0x40428, 0x00000100));
+            mem.Add(new IrMem(RenrilioPump.UnitAddress, 0x00000100));
+            mem.Add(new IrMem(RenrilioPump.GasAddressH2s, 0x00000100));
+            mem.Add(new IrMem(RenrilioPump.GasAddressCo, 0x00000100));
+            mem.Add(new IrMem(RenrilioPump.GasAddressO2, 0x00000100));
+            mem.Add(new IrMem(RenrilioPump.GasAddressLel, 0x00000100));
             this.Transfer = new IrTransfer(_irWorker.irHost, mem);
 
             var logTypes = new List<PrepareLogDownloadCommand.LogType>();

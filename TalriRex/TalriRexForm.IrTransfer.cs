@@ -27,7 +27,7 @@ namespace TalriRex
 
             List<IrMem> memWrites = new List<IrMem>();
             bool factoryMode = Properties.Settings.Default.factoryMode;
-            memWrites.Add(new IrMem(262152, _renrilio.Unit.Generate(_renrilio.Unit.UserLen)));
+            memWrites.Add(new IrMem(RenrilioPump.UnitAddress, _renrilio.Unit.Generate(_renrilio.Unit.UserLen)));
 
             if (factoryMode)
             {
@@ -41,7 +41,7 @@ namespace TalriRex
                 if (serialWriteCheckBox.Checked) //Is the serial information written?
                 {
                     Array.Copy(ws, _renrilio.Unit.UserLen, serialBytes, 0, serialBytes.Length);
-                    memWrites.Add(new IrMem(262152U +_renrilio.Unit.UserLen, serialBytes));
+                    memWrites.Add(new IrMem(RenrilioPump.UnitAddress + _renrilio.Unit.UserLen, serialBytes));
                 }                
                 if (WriteCal.Checked) //Is calibration information written?
                 {
@@ -49,7 +49,7 @@ namespace TalriRex
                     // not written, so calibration data lands at the same address either way.
                     bytes = new byte[(_renrilio.Unit.FactoryLen - _renrilio.Unit.UserLen) - serialBytes.Length];
                     Array.Copy(ws, _renrilio.Unit.UserLen + serialBytes.Length, bytes, 0, bytes.Length);
-                    memWrites.Add(new IrMem((262152U + _renrilio.Unit.UserLen + (uint)serialBytes.Length), bytes));
+                    memWrites.Add(new IrMem((RenrilioPump.UnitAddress + _renrilio.Unit.UserLen + (uint)serialBytes.Length), bytes));
                 }
                 else
                 {
@@ -57,13 +57,13 @@ namespace TalriRex
                     // then one byte is skipped, so that device byte keeps its old value.
                     bytes = new byte[71];
                     Array.Copy(ws, _renrilio.Unit.UserLen + serialBytes.Length, bytes, 0, bytes.Length);
-                    memWrites.Add(new IrMem((262152U + _renrilio.Unit.UserLen + (uint)(serialBytes.Length)), bytes));
+                    memWrites.Add(new IrMem((RenrilioPump.UnitAddress + _renrilio.Unit.UserLen + (uint)(serialBytes.Length)), bytes));
                     bytes2 = new byte[((_renrilio.Unit.FactoryLen - _renrilio.Unit.UserLen) - serialBytes.Length - bytes.Length) -1];
                     // The source offset and target address both add 1 to step over the skipped
                     // byte. With UserLen 52 the skipped byte is image offset 133, at address
                     // 262152 + 133 = 262285.
                     Array.Copy(ws, (_renrilio.Unit.UserLen + serialBytes.Length + bytes.Length) +1, bytes2, 0, bytes2.Length);
-                    memWrites.Add(new IrMem((262152U + _renrilio.Unit.UserLen + (uint)(serialBytes.Length) + (uint)(bytes.Length) + 1), bytes2));
+                    memWrites.Add(new IrMem((RenrilioPump.UnitAddress + _renrilio.Unit.UserLen + (uint)(serialBytes.Length) + (uint)(bytes.Length) + 1), bytes2));
                 }
                 
                 
@@ -72,16 +72,16 @@ namespace TalriRex
             // FactoryLen, and user mode sends UserLen. Gas blocks start 264 bytes apart (262680 -
             // 262416), so 256 bytes stay inside one block.
             uint gasLen = factoryMode ? (WriteCal.Checked ? 256 : _renrilio.Gas[0].FactoryLen) : _renrilio.Gas[0].UserLen;
-            memWrites.Add(new IrMem(262416, _renrilio.Gas[0].Generate(gasLen)));
-            memWrites.Add(new IrMem(262680, _renrilio.Gas[1].Generate(gasLen)));
-            memWrites.Add(new IrMem(262944, _renrilio.Gas[2].Generate(gasLen)));
-            memWrites.Add(new IrMem(263208, _renrilio.Gas[3].Generate(gasLen)));
+            memWrites.Add(new IrMem(RenrilioPump.GasAddressH2s, _renrilio.Gas[0].Generate(gasLen)));
+            memWrites.Add(new IrMem(RenrilioPump.GasAddressCo, _renrilio.Gas[1].Generate(gasLen)));
+            memWrites.Add(new IrMem(RenrilioPump.GasAddressO2, _renrilio.Gas[2].Generate(gasLen)));
+            memWrites.Add(new IrMem(RenrilioPump.GasAddressLel, _renrilio.Gas[3].Generate(gasLen)));
 
             Transfer = new IrTransfer(_irWorker.irHost, memWrites);
 
             // The status query runs after the transfer, and its reply sets the combustible sensor
             // tooltips in ParseCmdResponse.
-            SensorStatusCommand status = new SensorStatusCommand(3);
+            SensorStatusCommand status = new SensorStatusCommand((byte)RenrilioPump.RenrilioIrSensors.Lel);
 
             List<IrWorkerJob> args = new List<IrWorkerJob>
                                          {

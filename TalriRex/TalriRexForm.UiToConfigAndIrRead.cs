@@ -404,13 +404,13 @@ namespace TalriRex
             // 0 to 3.
             var mems = new List<IrMem>
             {
-                new IrMem(0x00040008, 0x100), new IrMem(0x00040110, 0x100),
-                new IrMem(0x00040218, 0x100), new IrMem(0x00040320, 0x100),
-                new IrMem(0x00040428, 0x100)
+                new IrMem(RenrilioPump.UnitAddress, 0x100), new IrMem(RenrilioPump.GasAddressH2s, 0x100),
+                new IrMem(RenrilioPump.GasAddressCo, 0x100), new IrMem(RenrilioPump.GasAddressO2, 0x100),
+                new IrMem(RenrilioPump.GasAddressLel, 0x100)
             };
             // Kept in a field so that ConfigReadDone can read the transferred blocks back.
             Transfer = new IrTransfer(_irWorker.irHost, mems);
-            var cmd = new SensorStatusCommand(3);
+            var cmd = new SensorStatusCommand((byte)RenrilioPump.RenrilioIrSensors.Lel);
             var jobs = new List<IrWorkerJob>
             {
                 new IrWorkerJob(_irWorker.IrCmdTransfer, null, Transfer),
