@@ -235,10 +235,10 @@ namespace TalriRex {
                 deadZoneZeroPosMaxCo.Value = (decimal)renrilio.Gas[1].DeadZoneZeroPosMax / 10;
                 deadZoneZeroPosMaxO2.Value = (decimal)renrilio.Gas[2].DeadZoneZeroPosMax / 10;
                 deadZoneZeroPosMaxLel.Value = (decimal)renrilio.Gas[3].DeadZoneZeroPosMax / 10;
-                deadZonePercentH2s.Value = (decimal)renrilio.Gas[0].DeadZoneZeroPercent;
-                deadZonePercentCo.Value = (decimal)renrilio.Gas[1].DeadZoneZeroPercent;
-                deadZonePercentO2.Value = (decimal)renrilio.Gas[2].DeadZoneZeroPercent;
-                deadZonePercentLel.Value = (decimal)renrilio.Gas[3].DeadZoneZeroPercent;
+                deadZonePercentH2s.Value = renrilio.Gas[0].DeadZoneZeroPercent;
+                deadZonePercentCo.Value = renrilio.Gas[1].DeadZoneZeroPercent;
+                deadZonePercentO2.Value = renrilio.Gas[2].DeadZoneZeroPercent;
+                deadZonePercentLel.Value = renrilio.Gas[3].DeadZoneZeroPercent;
                 }
             }
 

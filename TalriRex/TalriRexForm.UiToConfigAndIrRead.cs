@@ -36,7 +36,7 @@ namespace TalriRex
 
             // Every flag this form owns is cleared first, so an unchecked box clears its bit. Bits
             // of UnitOptions not listed here keep their current values.
-            _renrilio.Unit.UnitOptions &= (Unit.UnitOptionsFlags) (~(Unit.UnitOptionsFlags.Safe |
+            _renrilio.Unit.UnitOptions &= ~(Unit.UnitOptionsFlags.Safe |
                                             Unit.UnitOptionsFlags.DisableMaintNotice |
                                             Unit.UnitOptionsFlags.DisableIr | 
                                             Unit.UnitOptionsFlags.IrLock |
@@ -46,7 +46,7 @@ namespace TalriRex
                                             Unit.UnitOptionsFlags.ProtectEepromCode |
                                             Unit.UnitOptionsFlags.Quiet |
                                             Unit.UnitOptionsFlags.DebugLogEnable |
-                                            Unit.UnitOptionsFlags.Ir9600));
+                                            Unit.UnitOptionsFlags.Ir9600);
 
             if (safeCheckbox.Checked)                   _renrilio.Unit.UnitOptions |= Unit.UnitOptionsFlags.Safe;
             if (MaintNoticeCheckbox.Checked)                   _renrilio.Unit.UnitOptions |= Unit.UnitOptionsFlags.DisableMaintNotice;
@@ -78,8 +78,8 @@ namespace TalriRex
             // Gas 0 is filled from the H2s controls. Only the option flags listed here are
             // cleared, so other option bits survive.
             Gas gas = _renrilio.Gas[0];
-            gas.Options &= (Gas.OptionsFlags) (~(Gas.OptionsFlags.TwaIntervalReset | Gas.OptionsFlags.LatchAlarm 
-                                      | Gas.OptionsFlags.AutoZero | Gas.OptionsFlags.Disabled| Gas.OptionsFlags.Predicition));
+            gas.Options &= ~(Gas.OptionsFlags.TwaIntervalReset | Gas.OptionsFlags.LatchAlarm 
+                                      | Gas.OptionsFlags.AutoZero | Gas.OptionsFlags.Disabled| Gas.OptionsFlags.Predicition);
 
             // The TWA/STEL, latching and auto-zero controls are shared, so gases 0 and 1 get the
             // same values from them.
@@ -116,7 +116,7 @@ namespace TalriRex
             gas.DeadZoneZeroPosMin = (byte) (deadZoneZeroPosMinH2s.Value * 10);
             gas.DeadZoneZeroPosMax = (byte) (deadZoneZeroPosMaxH2s.Value * 10);
             gas.DeadZoneZeroPercent = (byte) deadZonePercentH2s.Value;
-            gas.DeadZoneSpan = (ushort) ((byte) (deadZoneSpanH2s.Value * 10));
+            gas.DeadZoneSpan = (byte) (deadZoneSpanH2s.Value * 10);
             gas.SpanTimeS = (byte) spanTimeH2s.Value;
             gas.SelfTestFailLimit = (byte) selfTestFailLimitH2s.Value;
             gas.SelfTestIntervalS = (ushort) selfTestIntervalH2s.Value;
@@ -139,8 +139,8 @@ namespace TalriRex
             gas.LastSensitivity = (ushort) lastSensH2s.Value;
 
             gas = _renrilio.Gas[1];
-            gas.Options &= (Gas.OptionsFlags)(~(Gas.OptionsFlags.TwaIntervalReset | Gas.OptionsFlags.LatchAlarm
-                                          | Gas.OptionsFlags.AutoZero | Gas.OptionsFlags.Disabled| Gas.OptionsFlags.Predicition));
+            gas.Options &= ~(Gas.OptionsFlags.TwaIntervalReset | Gas.OptionsFlags.LatchAlarm
+                                          | Gas.OptionsFlags.AutoZero | Gas.OptionsFlags.Disabled| Gas.OptionsFlags.Predicition);
 
             gas.TwaIntervalHours = (byte)twaInterval.Value;
             gas.StelIntervalMins = (byte)stelInterval.Value;
@@ -172,7 +172,7 @@ namespace TalriRex
             gas.DeadZoneZeroPosMin = (byte)(deadZoneZeroPosMinCo.Value * 10);
             gas.DeadZoneZeroPosMax = (byte)(deadZoneZeroPosMaxCo.Value * 10);
             gas.DeadZoneZeroPercent = (byte)deadZonePercentCo.Value;
-            gas.DeadZoneSpan = (ushort)((byte)(deadZoneSpanCo.Value * 10));
+            gas.DeadZoneSpan = (byte)(deadZoneSpanCo.Value * 10);
             gas.SpanTimeS = (byte)spanTimeCo.Value;
             gas.SelfTestFailLimit = (byte)selfTestFailLimitCo.Value;
             gas.SelfTestIntervalS = (ushort)selfTestIntervalCo.Value;
@@ -195,8 +195,8 @@ namespace TalriRex
             gas = _renrilio.Gas[2];
             // Gases 2 and 3 leave TwaIntervalReset alone and get no TWA, STEL or interval values,
             // so those keep whatever is already in the config.
-            gas.Options &= (Gas.OptionsFlags)(~(Gas.OptionsFlags.LatchAlarm
-                                          | Gas.OptionsFlags.AutoZero | Gas.OptionsFlags.Disabled | Gas.OptionsFlags.Predicition));
+            gas.Options &= ~(Gas.OptionsFlags.LatchAlarm
+                                          | Gas.OptionsFlags.AutoZero | Gas.OptionsFlags.Disabled | Gas.OptionsFlags.Predicition);
             // Latching and auto-zero come from the shared controls, the same ones used for gases 0
             // and 1.
             if (latching.Checked) gas.Options |= Gas.OptionsFlags.LatchAlarm;
@@ -224,7 +224,7 @@ namespace TalriRex
             gas.DeadZoneZeroPosMin = (byte)(deadZoneZeroPosMinO2.Value * 10);
             gas.DeadZoneZeroPosMax = (byte)(deadZoneZeroPosMaxO2.Value * 10);
             gas.DeadZoneZeroPercent = (byte)deadZonePercentO2.Value;
-            gas.DeadZoneSpan = (ushort)((byte)(deadZoneSpanO2.Value * 10));
+            gas.DeadZoneSpan = (byte)(deadZoneSpanO2.Value * 10);
             gas.SpanTimeS = (byte)spanTimeO2.Value;
             gas.SelfTestFailLimit = (byte)selfTestFailLimitO2.Value;
             gas.SelfTestIntervalS = (ushort)selfTestIntervalO2.Value;
@@ -245,8 +245,8 @@ namespace TalriRex
             gas.LastSensitivity = (ushort)lastSensO2.Value;
 
             gas = _renrilio.Gas[3];
-            gas.Options &= (Gas.OptionsFlags)(~(Gas.OptionsFlags.LatchAlarm
-                                          | Gas.OptionsFlags.AutoZero | Gas.OptionsFlags.Disabled | Gas.OptionsFlags.Predicition));
+            gas.Options &= ~(Gas.OptionsFlags.LatchAlarm
+                                          | Gas.OptionsFlags.AutoZero | Gas.OptionsFlags.Disabled | Gas.OptionsFlags.Predicition);
             if (latching.Checked) gas.Options |= Gas.OptionsFlags.LatchAlarm;
             if (autoZero.Checked) gas.Options |= Gas.OptionsFlags.AutoZero;
             if (!enabledLel.Checked) gas.Options |= Gas.OptionsFlags.Disabled;
@@ -272,7 +272,7 @@ namespace TalriRex
             gas.DeadZoneZeroPosMin = (byte)(deadZoneZeroPosMinLel.Value * 10);
             gas.DeadZoneZeroPosMax = (byte)(deadZoneZeroPosMaxLel.Value * 10);
             gas.DeadZoneZeroPercent = (byte)deadZonePercentLel.Value;
-            gas.DeadZoneSpan = (ushort)((byte)(deadZoneSpanLel.Value * 10));
+            gas.DeadZoneSpan = (byte)(deadZoneSpanLel.Value * 10);
             gas.SpanTimeS = (byte)spanTimeLel.Value;
             gas.SelfTestFailLimit = (byte)selfTestFailLimitLel.Value;
             gas.SelfTestIntervalS = (ushort)selfTestIntervalLel.Value;
