@@ -55,22 +55,22 @@ namespace TalriRex
 				lelByVolConvert.Value = (decimal)_renrilio.Unit.LelByVolAt500Lel / 10;
 				// Bit 1 of Options picks the TWA method. A clear bit selects item 0 and a set bit
 				// selects item 1.
-				twaMethod.SelectedIndex = ((int)gas.Options & 2) == 0 ? 0 : 1;
+				twaMethod.SelectedIndex = (gas.Options & Gas.OptionsFlags.TwaIntervalReset) == 0 ? 0 : 1;
 				twaInterval.Value = gas.TwaIntervalHours;
 				stelInterval.Value = gas.StelIntervalMins;
-				safeCheckbox.Checked = !(((int)_renrilio.Unit.UnitOptions & 1) == 0);
-				latching.Checked = !(((int)gas.Options & 0x10) == 0);
-				autoZero.Checked = !(((int)gas.Options & 0x04) == 0);
-				MaintNoticeCheckbox.Checked = !(((int)_renrilio.Unit.UnitOptions & 0x10) == 0);
+				safeCheckbox.Checked = !((_renrilio.Unit.UnitOptions & Unit.UnitOptionsFlags.Safe) == 0);
+				latching.Checked = !((gas.Options & Gas.OptionsFlags.LatchAlarm) == 0);
+				autoZero.Checked = !((gas.Options & Gas.OptionsFlags.AutoZero) == 0);
+				MaintNoticeCheckbox.Checked = !((_renrilio.Unit.UnitOptions & Unit.UnitOptionsFlags.DisableMaintNotice) == 0);
 				// The mask 0x06 covers two bits, so the box is checked if either bit is set.
-				irLockCheckbox.Checked = !(((int)_renrilio.Unit.UnitOptions & 0x06) == 0);
-				selfTestLockCheckbox.Checked = !(((int)_renrilio.Unit.UnitOptions & 0x08) == 0);
-				pumpTestCheckBox.Checked = !(((int)_renrilio.Unit.UnitOptions & 0x40) == 0);
-				lelByVol.Checked = !(((int)_renrilio.Unit.UnitOptions & 0x0080) == 0);
-				quietCheckBox.Checked = !(((int)_renrilio.Unit.UnitOptions & 0x4000) == 0);
-				debugLogCheckBox.Checked = !(((int)_renrilio.Unit.UnitOptions & 0x8000) == 0);
-				irDebugCheckBox.Checked = !(((int)_renrilio.Unit.UnitOptions & 0x2000) == 0);
-				codeProtect.Checked = !(((int)_renrilio.Unit.UnitOptions & 0x0800) == 0);
+				irLockCheckbox.Checked = !((_renrilio.Unit.UnitOptions & (Unit.UnitOptionsFlags.DisableIr | Unit.UnitOptionsFlags.IrLock)) == 0);
+				selfTestLockCheckbox.Checked = !((_renrilio.Unit.UnitOptions & Unit.UnitOptionsFlags.DisableSelfTest) == 0);
+				pumpTestCheckBox.Checked = !((_renrilio.Unit.UnitOptions & Unit.UnitOptionsFlags.DisablePumpTest) == 0);
+				lelByVol.Checked = !((_renrilio.Unit.UnitOptions & Unit.UnitOptionsFlags.LelByVol) == 0);
+				quietCheckBox.Checked = !((_renrilio.Unit.UnitOptions & Unit.UnitOptionsFlags.Quiet) == 0);
+				debugLogCheckBox.Checked = !((_renrilio.Unit.UnitOptions & Unit.UnitOptionsFlags.DebugLogEnable) == 0);
+				irDebugCheckBox.Checked = !((_renrilio.Unit.UnitOptions & Unit.UnitOptionsFlags.Ir9600) == 0);
+				codeProtect.Checked = !((_renrilio.Unit.UnitOptions & Unit.UnitOptionsFlags.ProtectEepromCode) == 0);
 				// The box is checked only when the span dead zone is exactly zero. Any nonzero
 				// span leaves it unchecked.
 				deadZoneCheckbox.Checked = (gas.DeadZoneSpan == 0);
@@ -103,9 +103,9 @@ namespace TalriRex
 				numIrConnects.Value = _renrilio.Unit.NumIrConnections;
 	
 				//  H2S TAB
-				enabledH2s.Checked = (((int)gas.Options & 1) == 0);
+				enabledH2s.Checked = ((gas.Options & Gas.OptionsFlags.Disabled) == 0);
 				// Bit 15 of Options controls prediction for this sensor.
-				predictionH2s.Checked = !(((int)gas.Options & 0x8000) == 0);	
+				predictionH2s.Checked = !((gas.Options & Gas.OptionsFlags.Predicition) == 0);	
 				calIntervalH2s.Value = gas.CalIntervalDays;
 				bumpIntervalH2s.Value = gas.BumpIntervalDays;
 				calGasH2s.Value = (decimal)gas.SpanGas / 10;
@@ -158,8 +158,8 @@ namespace TalriRex
 
 				//  CO TAB
 				gas = _renrilio.Gas[1];
-				enabledCo.Checked = (((int)gas.Options & 1) == 0);
-				predictionCo.Checked = !(((int)gas.Options & 0x8000) == 0);	
+				enabledCo.Checked = ((gas.Options & Gas.OptionsFlags.Disabled) == 0);
+				predictionCo.Checked = !((gas.Options & Gas.OptionsFlags.Predicition) == 0);	
 				calIntervalCo.Value = gas.CalIntervalDays;
 				bumpIntervalCo.Value = gas.BumpIntervalDays;
 				calGasCo.Value = (decimal)gas.SpanGas / 10;
@@ -208,8 +208,8 @@ namespace TalriRex
 
 				//  O2 TAB
 				gas = _renrilio.Gas[2];
-				enabledO2.Checked = (((int)gas.Options & 1) == 0);
-				predictionO2.Checked = !(((int)gas.Options & 0x8000) == 0);	
+				enabledO2.Checked = ((gas.Options & Gas.OptionsFlags.Disabled) == 0);
+				predictionO2.Checked = !((gas.Options & Gas.OptionsFlags.Predicition) == 0);	
 				calIntervalO2.Value = gas.CalIntervalDays;
 				bumpIntervalO2.Value = gas.BumpIntervalDays;
 				calGasO2.Value = (decimal)gas.SpanGas / 10;
@@ -258,8 +258,8 @@ namespace TalriRex
 	
 				//  LEL TAB
 				gas = _renrilio.Gas[3];
-				enabledLel.Checked = (((int)gas.Options & 1) == 0);
-				predictionLel.Checked = !(((int)gas.Options & 0x8000) == 0);	
+				enabledLel.Checked = ((gas.Options & Gas.OptionsFlags.Disabled) == 0);
+				predictionLel.Checked = !((gas.Options & Gas.OptionsFlags.Predicition) == 0);	
 				calIntervalLel.Value = gas.CalIntervalDays;
 				bumpIntervalLel.Value = gas.BumpIntervalDays;
 				calGasLel.Value = (decimal)gas.SpanGas / 10;
