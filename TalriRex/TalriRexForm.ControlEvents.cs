@@ -38,10 +38,10 @@ namespace TalriRex {
                 bool parseStatus = false;
                 try
                     {
-                    var p = new FileInfo(openFileDialog.FileName);
+                    var fileInfo = new FileInfo(openFileDialog.FileName);
                     // The directory is remembered before parsing, so it sticks even when the file
                     // turns out to be unreadable.
-                    global::TalriRex.Properties.Settings.Default.ConfigPath = p.DirectoryName;
+                    global::TalriRex.Properties.Settings.Default.ConfigPath = fileInfo.DirectoryName;
                     // Any exception or a null result gives the same message, and _renrilio is replaced
                     // only on success.
                     RenrilioPump renrilio = ConfigFile.Parse(openFileDialog.FileName);
@@ -60,15 +60,15 @@ namespace TalriRex {
 
         private void SaveToolStripMenuItemClick(object sender, EventArgs e)
             {
-            var ofd = new SaveFileDialog {RestoreDirectory = true,
+            var saveFileDialog = new SaveFileDialog {RestoreDirectory = true,
                 Filter = "RENRILIO Files (*.cfg)|*.cfg",
                 InitialDirectory = global::TalriRex.Properties.Settings.Default.ConfigPath,AddExtension = true,OverwritePrompt = true};
-            DialogResult dialogStatus = ofd.ShowDialog();
+            DialogResult dialogStatus = saveFileDialog.ShowDialog();
             if (dialogStatus == DialogResult.OK ) {
                 // Copies the UI into _renrilio first so the file holds the values on screen.
                 RenrilioUiToCfg();
-                bool parseStatus = ConfigFile.Save(_renrilio, ofd.FileName);
-                if (!parseStatus) {
+                bool saveStatus = ConfigFile.Save(_renrilio, saveFileDialog.FileName);
+                if (!saveStatus) {
                     MessageBox.Show("Could not save RENRILIO configuration file" + Environment.NewLine + "Please select another file name", "File Save Error");
                 }
             }
@@ -102,8 +102,8 @@ namespace TalriRex {
             }
 
         private void SetSensorControls(CheckBox sender, Panel[] panels) {
-            foreach(var innerPanels in panels) {
-                foreach(Control control in innerPanels.Controls) {
+            foreach(var panel in panels) {
+                foreach(Control control in panel.Controls) {
                     // The sender is skipped so unchecking it cannot disable the box itself.
                     if(control != sender) {
                         control.Enabled = sender.Checked;
@@ -134,17 +134,17 @@ namespace TalriRex {
             }
 
         private void UserMsgTextChanged(object sender, EventArgs e) {
-            var newString = new string[2];
+            var newLines = new string[2];
             // Keeps the message to two lines of at most 23 characters each and drops any third or
             // later line. Empty text still ends up as a lone newline.
-            var parse = userMsg.Text.Replace("\r","").Split(new[] {"\n"},StringSplitOptions.None);
-            newString[0] = parse[0].Substring(0, Math.Min(23, parse[0].Length));
+            var typedLines = userMsg.Text.Replace("\r","").Split(new[] {"\n"},StringSplitOptions.None);
+            newLines[0] = typedLines[0].Substring(0, Math.Min(23, typedLines[0].Length));
             // Characters past 23 on the first line spill into the second line, but only when the
             // second line is empty. For example, 30 characters typed on line one with no line two
             // leave 23 on line one and move 7 to line two.
-            string overflow = parse[0].Length > 23 ? parse[0].Substring(23, Math.Min(23, parse[0].Length - 23)) : string.Empty;
-            newString[1]  =(parse.Length == 1 || string.IsNullOrEmpty(parse[1])) ? overflow : parse[1].Substring(0, Math.Min(23, parse[1].Length));
-            var reassemble = newString[0]+Environment.NewLine+newString[1];
+            string overflow = typedLines[0].Length > 23 ? typedLines[0].Substring(23, Math.Min(23, typedLines[0].Length - 23)) : string.Empty;
+            newLines[1]  =(typedLines.Length == 1 || string.IsNullOrEmpty(typedLines[1])) ? overflow : typedLines[1].Substring(0, Math.Min(23, typedLines[1].Length));
+            var reassemble = newLines[0]+Environment.NewLine+newLines[1];
             // Setting Text raises this handler again. On that pass the text already matches, so
             // the recursion stops.
             if(reassemble != userMsg.Text) {
@@ -154,7 +154,7 @@ namespace TalriRex {
                 // Typing the 24th character leaves the caret at 24, which falls inside the
                 // newline. Moving it forward by the newline length puts it at 26, just after that
                 // character on line two.
-                if(userMsg.SelectionStart == newString[0].Length + 1) {
+                if(userMsg.SelectionStart == newLines[0].Length + 1) {
                     userMsg.SelectionStart += Environment.NewLine.Length;
                     }
                 }
@@ -183,23 +183,23 @@ namespace TalriRex {
            }
 
         private void O2ValueChanged(object sender, EventArgs e) {
-            var tmp = (NumericUpDown) sender;
+            var o2Control = (NumericUpDown) sender;
             // Values strictly between 20.4 and 21.3 are not accepted. Each replacement lies
             // outside that band, so the ValueChanged event raised by the assignment falls through.
-            if(tmp.Value > 20.4M && tmp.Value < 21.3M) {
-                if(tmp == lowAlarmO2) {
-                    tmp.Value = 19.5M;
+            if(o2Control.Value > 20.4M && o2Control.Value < 21.3M) {
+                if(o2Control == lowAlarmO2) {
+                    o2Control.Value = 19.5M;
                     return;
                     }
-                if(tmp == highAlarmO2) {
-                    tmp.Value = 23.5M;
+                if(o2Control == highAlarmO2) {
+                    o2Control.Value = 23.5M;
                     return;
                     }
-                if(tmp == calGasO2) {
-                    tmp.Value = 18;
+                if(o2Control == calGasO2) {
+                    o2Control.Value = 18;
                     return;
                     }
-                tmp.Value = tmp.Minimum;
+                o2Control.Value = o2Control.Minimum;
                 return;
                 }
             }
