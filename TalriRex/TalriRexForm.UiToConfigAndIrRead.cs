@@ -351,23 +351,23 @@ namespace TalriRex
             // The split limit is arr.Length + 1, so surplus entries give more than arr.Length
             // items and the whole text is rejected. Blank lines and empty fields are dropped
             // before counting.
-            var sa = text.Split(new[] { ",", Environment.NewLine }, arr.Length+1, StringSplitOptions.RemoveEmptyEntries);
-            if(sa.Length == arr.Length)
+            var tokens = text.Split(new[] { ",", Environment.NewLine }, arr.Length+1, StringSplitOptions.RemoveEmptyEntries);
+            if(tokens.Length == arr.Length)
             {
                 // Values are parsed into a temporary array and copied only when every entry
                 // parses. One bad token leaves arr unchanged.
-                var narr = new byte[arr.Length];
-                for(int i=0;i<sa.Length;i++)
+                var parsed = new byte[arr.Length];
+                for(int i=0;i<tokens.Length;i++)
                 {
-                    byte temp;
+                    byte value;
                     // The default integer style allows leading and trailing spaces, so the width-3
                     // padding written by ArrayTo2dText parses back; a value past 255 is a bad token.
-                    if(Byte.TryParse(sa[i], out temp))
-                        narr[i] = temp;
+                    if(Byte.TryParse(tokens[i], out value))
+                        parsed[i] = value;
                     else
                         return;
                 }
-                Array.Copy(narr, arr, arr.Length);
+                Array.Copy(parsed, arr, arr.Length);
             }
         }
         /// <summary>
@@ -375,19 +375,19 @@ namespace TalriRex
         /// </summary>
         private void ArrayFrom2dText(SByte[] arr, String text)
         {
-            var sa = text.Split(new[] { ",", Environment.NewLine }, arr.Length + 1, StringSplitOptions.RemoveEmptyEntries);
-            if (sa.Length == arr.Length)
+            var tokens = text.Split(new[] { ",", Environment.NewLine }, arr.Length + 1, StringSplitOptions.RemoveEmptyEntries);
+            if (tokens.Length == arr.Length)
             {
-                var narr = new sbyte[arr.Length];
-                for (int i = 0; i < sa.Length; i++)
+                var parsed = new sbyte[arr.Length];
+                for (int i = 0; i < tokens.Length; i++)
                 {
-                    sbyte temp;
-                    if (SByte.TryParse(sa[i], out temp))
-                        narr[i] = temp;
+                    sbyte value;
+                    if (SByte.TryParse(tokens[i], out value))
+                        parsed[i] = value;
                     else
                         return;
                 }
-                Array.Copy(narr, arr, arr.Length);
+                Array.Copy(parsed, arr, arr.Length);
             }
         }
 
