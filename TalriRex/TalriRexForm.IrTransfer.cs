@@ -34,36 +34,36 @@ namespace TalriRex
                 byte[] serialBytes = new byte[10];
                 // Generate(0) is used here as the full factory image. The serial and calibration
                 // slices below are cut from it at UserLen and after.
-                byte[] ws = _renrilio.Unit.Generate(0);
-                byte[] bytes;
-                byte[] bytes2;
+                byte[] factoryImage = _renrilio.Unit.Generate(0);
+                byte[] factoryBytes;
+                byte[] factoryBytesAfterSkip;
 
                 if (serialWriteCheckBox.Checked) //Is the serial information written?
                 {
-                    Array.Copy(ws, _renrilio.Unit.UserLen, serialBytes, 0, serialBytes.Length);
+                    Array.Copy(factoryImage, _renrilio.Unit.UserLen, serialBytes, 0, serialBytes.Length);
                     memWrites.Add(new IrMem(RenrilioPump.UnitAddress + _renrilio.Unit.UserLen, serialBytes));
                 }                
                 if (WriteCal.Checked) //Is calibration information written?
                 {
                     // The offsets always count the 10 serial bytes, even when the serial block is
                     // not written, so calibration data lands at the same address either way.
-                    bytes = new byte[(_renrilio.Unit.FactoryLen - _renrilio.Unit.UserLen) - serialBytes.Length];
-                    Array.Copy(ws, _renrilio.Unit.UserLen + serialBytes.Length, bytes, 0, bytes.Length);
-                    memWrites.Add(new IrMem((RenrilioPump.UnitAddress + _renrilio.Unit.UserLen + (uint)serialBytes.Length), bytes));
+                    factoryBytes = new byte[(_renrilio.Unit.FactoryLen - _renrilio.Unit.UserLen) - serialBytes.Length];
+                    Array.Copy(factoryImage, _renrilio.Unit.UserLen + serialBytes.Length, factoryBytes, 0, factoryBytes.Length);
+                    memWrites.Add(new IrMem((RenrilioPump.UnitAddress + _renrilio.Unit.UserLen + (uint)serialBytes.Length), factoryBytes));
                 }
                 else
                 {
                     // Without calibration, the first 71 bytes after the serial block are written,
                     // then one byte is skipped, so that device byte keeps its old value.
-                    bytes = new byte[71];
-                    Array.Copy(ws, _renrilio.Unit.UserLen + serialBytes.Length, bytes, 0, bytes.Length);
-                    memWrites.Add(new IrMem((RenrilioPump.UnitAddress + _renrilio.Unit.UserLen + (uint)(serialBytes.Length)), bytes));
-                    bytes2 = new byte[((_renrilio.Unit.FactoryLen - _renrilio.Unit.UserLen) - serialBytes.Length - bytes.Length) -1];
+                    factoryBytes = new byte[71];
+                    Array.Copy(factoryImage, _renrilio.Unit.UserLen + serialBytes.Length, factoryBytes, 0, factoryBytes.Length);
+                    memWrites.Add(new IrMem((RenrilioPump.UnitAddress + _renrilio.Unit.UserLen + (uint)(serialBytes.Length)), factoryBytes));
+                    factoryBytesAfterSkip = new byte[((_renrilio.Unit.FactoryLen - _renrilio.Unit.UserLen) - serialBytes.Length - factoryBytes.Length) -1];
                     // The source offset and target address both add 1 to step over the skipped
                     // byte. With UserLen 52 the skipped byte is image offset 133, at address
                     // 262152 + 133 = 262285.
-                    Array.Copy(ws, (_renrilio.Unit.UserLen + serialBytes.Length + bytes.Length) +1, bytes2, 0, bytes2.Length);
-                    memWrites.Add(new IrMem((RenrilioPump.UnitAddress + _renrilio.Unit.UserLen + (uint)(serialBytes.Length) + (uint)(bytes.Length) + 1), bytes2));
+                    Array.Copy(factoryImage, (_renrilio.Unit.UserLen + serialBytes.Length + factoryBytes.Length) +1, factoryBytesAfterSkip, 0, factoryBytesAfterSkip.Length);
+                    memWrites.Add(new IrMem((RenrilioPump.UnitAddress + _renrilio.Unit.UserLen + (uint)(serialBytes.Length) + (uint)(factoryBytes.Length) + 1), factoryBytesAfterSkip));
                 }
                 
                 
@@ -83,13 +83,13 @@ namespace TalriRex
             // tooltips in ParseCmdResponse.
             SensorStatusCommand status = new SensorStatusCommand((byte)RenrilioPump.RenrilioIrSensors.Lel);
 
-            List<IrWorkerJob> args = new List<IrWorkerJob>
+            List<IrWorkerJob> jobs = new List<IrWorkerJob>
                                          {
                                              new IrWorkerJob(_irWorker.IrCmdTransfer, null, Transfer),
                                              new IrWorkerJob(_irWorker.IrCmd, null, new List<DALRERIXCommand>{status})
                                          };
 
-            StartIrBackground(args);
+            StartIrBackground(jobs);
         }
 
         private void ConfigWriteDone()
