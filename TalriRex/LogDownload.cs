@@ -666,10 +666,10 @@ namespace TalriRex
                         bw.Write(xfer.Bytes);
                     }
 
-                     for (var partial = 0; partial < this.Logs.LogTypes.Count; partial++)
+                     for (var logIndex = 0; logIndex < this.Logs.LogTypes.Count; logIndex++)
                      {
-                        bw.Write(this.LogComposeBlockHeader(this.LogTypeCode(this.Logs.LogTypes[partial])));
-                        bw.Write(this.Logs.Logs[partial]);
+                        bw.Write(this.LogComposeBlockHeader(this.LogTypeCode(this.Logs.LogTypes[logIndex])));
+                        bw.Write(this.Logs.Logs[logIndex]);
                      }
 
                 }
