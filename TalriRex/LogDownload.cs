@@ -700,8 +700,7 @@ namespace TalriRex
             sb.Append(Environment.NewLine);
 
             // ASCII encoding turns any non-ASCII character into '?'.
-            var bytes = Encoding.ASCII.GetBytes(sb.ToString());
-            return bytes;
+            return Encoding.ASCII.GetBytes(sb.ToString());
         }
 
         /// <summary>
