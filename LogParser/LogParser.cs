@@ -239,7 +239,7 @@ namespace LogParser
             // Hyphens replace the colons, which are not allowed in file names.
             if (string.IsNullOrWhiteSpace(excelFilename))
             {
-                excelFilename = string.Format("{0}-{1}", _headerBlock?.Serial, _headerBlock?.LogDateTime.ToString("yyyy-MM-dd HH-mm-ss"));
+                excelFilename = string.Format("{0}-{1}", _headerBlock?.Serial, _headerBlock?.LogDateTime.ToString(Constants.EXCEL_FILENAME_DATETIME_FORMAT));
             }
 
             try
@@ -571,7 +571,7 @@ namespace LogParser
             var concentrationFormat = "{0}" + Environment.NewLine + "({1})";
 
             Statics.SetHeader(this._excelConfiguration, worksheet, 1, "Date/Time", this._stylesDictionary["Accent1"]);
-            Statics.SetColumnFormat(this._excelConfiguration, worksheet, 1, "yyyy-MM-dd HH:mm:ss");
+            Statics.SetColumnFormat(this._excelConfiguration, worksheet, 1, Constants.DATETIME_FORMAT);
             Statics.MergeHeaderCells(worksheet, 1, this._excelConfiguration.HeaderRowNumber, 1, this._excelConfiguration.SubHeaderRowNumber);
 
 
@@ -595,27 +595,27 @@ namespace LogParser
                 Statics.MergeHeaderCells(worksheet, column, this._excelConfiguration.HeaderRowNumber, column + dataWidth, this._excelConfiguration.HeaderRowNumber);
 
                 Statics.SetSubHeader(this._excelConfiguration, worksheet, column, string.Format(concentrationFormat, "Concentration", sensorConfig.ConcentrationUnits), this._stylesDictionary["Accent3"]);
-                Statics.SetColumnFormat(this._excelConfiguration, worksheet, column, "0.0");
+                Statics.SetColumnFormat(this._excelConfiguration, worksheet, column, Constants.NUMBER_FORMAT_ONE_DECIMAL);
 
                 Statics.SetSubHeader(this._excelConfiguration, worksheet, ++column, "Status" + Environment.NewLine, this._stylesDictionary["Accent3"]);
 
                 if (this.DevMode)
                 {
                     Statics.SetSubHeader(this._excelConfiguration, worksheet, ++column, string.Format(concentrationFormat, "Zero", sensorConfig.ZeroUnits), this._stylesDictionary["Accent3"]);
-                    Statics.SetColumnFormat(this._excelConfiguration, worksheet, column, "0");
+                    Statics.SetColumnFormat(this._excelConfiguration, worksheet, column, Constants.NUMBER_FORMAT_NO_DECIMALS);
 
                     Statics.SetSubHeader(this._excelConfiguration, worksheet, ++column, string.Format(concentrationFormat, "Sensitivity", sensorConfig.SensitivityUnits), this._stylesDictionary["Accent3"]);
-                    Statics.SetColumnFormat(this._excelConfiguration, worksheet, column, "0");
+                    Statics.SetColumnFormat(this._excelConfiguration, worksheet, column, Constants.NUMBER_FORMAT_NO_DECIMALS);
 
-                    Statics.SetSubHeader(this._excelConfiguration, worksheet, ++column, string.Format(concentrationFormat, "Tau", "s"), this._stylesDictionary["Accent3"]);
-                    Statics.SetColumnFormat(this._excelConfiguration, worksheet, column, "0");
+                    Statics.SetSubHeader(this._excelConfiguration, worksheet, ++column, string.Format(concentrationFormat, "Tau", Constants.TAU_UNITS), this._stylesDictionary["Accent3"]);
+                    Statics.SetColumnFormat(this._excelConfiguration, worksheet, column, Constants.NUMBER_FORMAT_NO_DECIMALS);
                 }
             }
 
-            Statics.SetHeader(this._excelConfiguration, worksheet, ++column, "Serial Number", this._stylesDictionary["Accent1"]);
+            Statics.SetHeader(this._excelConfiguration, worksheet, ++column, Constants.SERIAL_HEADER, this._stylesDictionary["Accent1"]);
             Statics.MergeHeaderCells(worksheet, column, this._excelConfiguration.HeaderRowNumber, column, this._excelConfiguration.SubHeaderRowNumber);
 
-            Statics.SetHeader(this._excelConfiguration, worksheet, ++column, "User Message", this._stylesDictionary["Accent1"]);
+            Statics.SetHeader(this._excelConfiguration, worksheet, ++column, Constants.USER_ID_HEADER, this._stylesDictionary["Accent1"]);
             Statics.MergeHeaderCells(worksheet, column, this._excelConfiguration.HeaderRowNumber, column, this._excelConfiguration.SubHeaderRowNumber);
 
             Statics.AutoFitRowHeight(worksheet, this._excelConfiguration.SubHeaderRowNumber);
@@ -626,7 +626,7 @@ namespace LogParser
         {
             var column = 1;
             Statics.SetHeader(this._excelConfiguration, worksheet, column, "Date/Time", this._stylesDictionary["Accent1"]);
-            Statics.SetColumnFormat(this._excelConfiguration, worksheet, column, "yyyy-MM-dd HH:mm:ss");
+            Statics.SetColumnFormat(this._excelConfiguration, worksheet, column, Constants.DATETIME_FORMAT);
             Statics.MergeHeaderCells(worksheet, column, this._excelConfiguration.HeaderRowNumber, column, this._excelConfiguration.SubHeaderRowNumber);
 
             Statics.SetHeader(this._excelConfiguration, worksheet, ++column, "Event", this._stylesDictionary["Accent1"]);
@@ -707,8 +707,8 @@ namespace LogParser
                 // recordCurrentConfigurationToDataLogLine writing both before any option.
                 if (sensorConfig.ConfigurationIndex == 0)
                 {
-                    Statics.SetSubHeader(this._excelConfiguration, worksheet, startingColumn, "Serial Number", this._stylesDictionary["Accent4"]);
-                    Statics.SetSubHeader(this._excelConfiguration, worksheet, startingColumn + 1, "User Message", this._stylesDictionary["Accent4"]);
+                    Statics.SetSubHeader(this._excelConfiguration, worksheet, startingColumn, Constants.SERIAL_HEADER, this._stylesDictionary["Accent4"]);
+                    Statics.SetSubHeader(this._excelConfiguration, worksheet, startingColumn + 1, Constants.USER_ID_HEADER, this._stylesDictionary["Accent4"]);
 
                     optionIndex += 2;
                 }
@@ -855,7 +855,7 @@ namespace LogParser
         private void writeEventLogHeaders(IWorksheet worksheet)
         {
             Statics.SetHeader(this._excelConfiguration, worksheet, 1, "Date/Time", this._stylesDictionary["Accent1"]);
-            Statics.SetColumnFormat(this._excelConfiguration, worksheet, 1, "yyyy-MM-dd HH:mm:ss");
+            Statics.SetColumnFormat(this._excelConfiguration, worksheet, 1, Constants.DATETIME_FORMAT);
             Statics.MergeHeaderCells(worksheet, 1, this._excelConfiguration.HeaderRowNumber, 1, this._excelConfiguration.SubHeaderRowNumber);
 
             Statics.SetHeader(this._excelConfiguration, worksheet, 2, "Duration", this._stylesDictionary["Accent1"]);
@@ -873,7 +873,7 @@ namespace LogParser
                 Statics.MergeHeaderCells(worksheet, column, this._excelConfiguration.HeaderRowNumber, column + 1, this._excelConfiguration.HeaderRowNumber);
 
                 Statics.SetSubHeader(this._excelConfiguration, worksheet, column, "Reading", this._stylesDictionary["Accent3"]);
-                Statics.SetColumnFormat(this._excelConfiguration, worksheet, column, "0.0");
+                Statics.SetColumnFormat(this._excelConfiguration, worksheet, column, Constants.NUMBER_FORMAT_ONE_DECIMAL);
 
                 column++;
 
@@ -882,10 +882,10 @@ namespace LogParser
                 column++;
             }
 
-            Statics.SetHeader(this._excelConfiguration, worksheet, column, "Serial Number", this._stylesDictionary["Accent1"]);
+            Statics.SetHeader(this._excelConfiguration, worksheet, column, Constants.SERIAL_HEADER, this._stylesDictionary["Accent1"]);
             Statics.MergeHeaderCells(worksheet, column, this._excelConfiguration.HeaderRowNumber, column, this._excelConfiguration.SubHeaderRowNumber);
 
-            Statics.SetHeader(this._excelConfiguration, worksheet, ++column, "User Message", this._stylesDictionary["Accent1"]);
+            Statics.SetHeader(this._excelConfiguration, worksheet, ++column, Constants.USER_ID_HEADER, this._stylesDictionary["Accent1"]);
             Statics.MergeHeaderCells(worksheet, column, this._excelConfiguration.HeaderRowNumber, column, this._excelConfiguration.SubHeaderRowNumber);
 
             Statics.FreezeTopRows(worksheet, this._excelConfiguration.SubHeaderRowNumber, 1);
@@ -922,7 +922,7 @@ namespace LogParser
         private void writeBumpLogHeaders(IWorksheet worksheet)
         {
             Statics.SetHeader(this._excelConfiguration, worksheet, 1, "Date/Time", this._stylesDictionary["Accent1"]);
-            Statics.SetColumnFormat(this._excelConfiguration, worksheet, 1, "yyyy-MM-dd HH:mm:ss");
+            Statics.SetColumnFormat(this._excelConfiguration, worksheet, 1, Constants.DATETIME_FORMAT);
             Statics.MergeHeaderCells(worksheet, 1, this._excelConfiguration.HeaderRowNumber, 1, this._excelConfiguration.SubHeaderRowNumber);
 
             Statics.SetHeader(this._excelConfiguration, worksheet, 2, "Bump Type", this._stylesDictionary["Accent1"]);
@@ -943,7 +943,7 @@ namespace LogParser
                 Statics.MergeHeaderCells(worksheet, column, this._excelConfiguration.HeaderRowNumber, column + 2, this._excelConfiguration.HeaderRowNumber);
 
                 Statics.SetSubHeader(this._excelConfiguration, worksheet, column, "Reading", this._stylesDictionary["Accent3"]);
-                Statics.SetColumnFormat(this._excelConfiguration, worksheet, column, "0.0");
+                Statics.SetColumnFormat(this._excelConfiguration, worksheet, column, Constants.NUMBER_FORMAT_ONE_DECIMAL);
 
                 column++;
 
@@ -955,10 +955,10 @@ namespace LogParser
                 column++;
             }
 
-            Statics.SetHeader(this._excelConfiguration, worksheet, column, "Serial Number", this._stylesDictionary["Accent1"]);
+            Statics.SetHeader(this._excelConfiguration, worksheet, column, Constants.SERIAL_HEADER, this._stylesDictionary["Accent1"]);
             Statics.MergeHeaderCells(worksheet, column, this._excelConfiguration.HeaderRowNumber, column, this._excelConfiguration.SubHeaderRowNumber);
 
-            Statics.SetHeader(this._excelConfiguration, worksheet, ++column, "User Message", this._stylesDictionary["Accent1"]);
+            Statics.SetHeader(this._excelConfiguration, worksheet, ++column, Constants.USER_ID_HEADER, this._stylesDictionary["Accent1"]);
             Statics.MergeHeaderCells(worksheet, column, this._excelConfiguration.HeaderRowNumber, column, this._excelConfiguration.SubHeaderRowNumber);
 
             Statics.FreezeTopRows(worksheet, this._excelConfiguration.SubHeaderRowNumber, 1);
