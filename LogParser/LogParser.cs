@@ -298,7 +298,7 @@ namespace LogParser
         {
             this._stylesDictionary.Clear();
 
-            var style = workbook.Styles["Accent1"];
+            var style = workbook.Styles[Statics.STYLE_NAME_HEADER];
             var font = style.Font;
             font.Bold = true;
             font.Size = this._excelConfiguration.HeaderFontSize;
@@ -308,9 +308,9 @@ namespace LogParser
             style.WrapText = true;
 
             style.Interior.Color = this._excelConfiguration.HeaderBackgroundColor;
-            this._stylesDictionary.Add("Accent1", style);
+            this._stylesDictionary.Add(Statics.STYLE_NAME_HEADER, style);
 
-            var style2 = workbook.Styles["Accent3"];
+            var style2 = workbook.Styles[Statics.STYLE_NAME_SUBHEADER];
             var font2 = style2.Font;
             font2.Bold = false;
             font2.Size = this._excelConfiguration.SubHeaderFontSize;
@@ -320,11 +320,11 @@ namespace LogParser
             style2.WrapText = true;
 
             style2.Interior.Color = this._excelConfiguration.SubHeaderBackgroundColor;
-            this._stylesDictionary.Add("Accent3", style2);
+            this._stylesDictionary.Add(Statics.STYLE_NAME_SUBHEADER, style2);
 
 
 
-            var style3 = workbook.Styles["Accent2"];
+            var style3 = workbook.Styles[Statics.STYLE_NAME_HEADER_ALT];
             var font3 = style3.Font;
             font3.Bold = true;
             font3.Size = this._excelConfiguration.HeaderFontSize;
@@ -334,9 +334,9 @@ namespace LogParser
             style3.WrapText = true;
 
             style3.Interior.Color = this._excelConfiguration.AltHeaderBackgroundColor;
-            this._stylesDictionary.Add("Accent2", style3);
+            this._stylesDictionary.Add(Statics.STYLE_NAME_HEADER_ALT, style3);
 
-            var style4 = workbook.Styles["Accent4"];
+            var style4 = workbook.Styles[Statics.STYLE_NAME_SUBHEADER_ALT];
             var font4 = style4.Font;
             font4.Bold = false;
             font4.Size = this._excelConfiguration.SubHeaderFontSize;
@@ -346,9 +346,9 @@ namespace LogParser
             style4.WrapText = true;
 
             style4.Interior.Color = this._excelConfiguration.AltSubHeaderBackgroundColor;
-            this._stylesDictionary.Add("Accent4", style4);
+            this._stylesDictionary.Add(Statics.STYLE_NAME_SUBHEADER_ALT, style4);
 
-            var style5 = workbook.Styles["Normal"];
+            var style5 = workbook.Styles[Statics.STYLE_NAME_NORMAL];
             var font5 = style5.Font;
             font5.Bold = false;
             font5.Size = this._excelConfiguration.LogDataFontSize;
@@ -357,9 +357,9 @@ namespace LogParser
             style5.HorizontalAlignment = HAlign.Center;
             style5.WrapText = false;
 
-            this._stylesDictionary.Add("Normal", style5);
+            this._stylesDictionary.Add(Statics.STYLE_NAME_NORMAL, style5);
 
-            var style6 = workbook.Styles["Bad"];
+            var style6 = workbook.Styles[Statics.STYLE_NAME_BAD];
             var font6 = style6.Font;
             font6.Bold = false;
             font6.Size = this._excelConfiguration.LogDataFontSize;
@@ -370,7 +370,7 @@ namespace LogParser
 
             style6.Interior.Color = this._excelConfiguration.AlarmStatusHighlightColor;
 
-            this._stylesDictionary.Add("Bad", style6);
+            this._stylesDictionary.Add(Statics.STYLE_NAME_BAD, style6);
 
         }
 
@@ -570,7 +570,7 @@ namespace LogParser
         {
             var concentrationFormat = "{0}" + Environment.NewLine + "({1})";
 
-            Statics.SetHeader(this._excelConfiguration, worksheet, 1, "Date/Time", this._stylesDictionary["Accent1"]);
+            Statics.SetHeader(this._excelConfiguration, worksheet, 1, "Date/Time", this._stylesDictionary[Statics.STYLE_NAME_HEADER]);
             Statics.SetColumnFormat(this._excelConfiguration, worksheet, 1, Constants.DATETIME_FORMAT);
             Statics.MergeHeaderCells(worksheet, 1, this._excelConfiguration.HeaderRowNumber, 1, this._excelConfiguration.SubHeaderRowNumber);
 
@@ -591,31 +591,31 @@ namespace LogParser
                     dataWidth = 4;
                 }
 
-                Statics.SetHeader(this._excelConfiguration, worksheet, ++column, sensorConfig.SensorName, this._stylesDictionary["Accent1"]);
+                Statics.SetHeader(this._excelConfiguration, worksheet, ++column, sensorConfig.SensorName, this._stylesDictionary[Statics.STYLE_NAME_HEADER]);
                 Statics.MergeHeaderCells(worksheet, column, this._excelConfiguration.HeaderRowNumber, column + dataWidth, this._excelConfiguration.HeaderRowNumber);
 
-                Statics.SetSubHeader(this._excelConfiguration, worksheet, column, string.Format(concentrationFormat, "Concentration", sensorConfig.ConcentrationUnits), this._stylesDictionary["Accent3"]);
+                Statics.SetSubHeader(this._excelConfiguration, worksheet, column, string.Format(concentrationFormat, "Concentration", sensorConfig.ConcentrationUnits), this._stylesDictionary[Statics.STYLE_NAME_SUBHEADER]);
                 Statics.SetColumnFormat(this._excelConfiguration, worksheet, column, Constants.NUMBER_FORMAT_ONE_DECIMAL);
 
-                Statics.SetSubHeader(this._excelConfiguration, worksheet, ++column, "Status" + Environment.NewLine, this._stylesDictionary["Accent3"]);
+                Statics.SetSubHeader(this._excelConfiguration, worksheet, ++column, "Status" + Environment.NewLine, this._stylesDictionary[Statics.STYLE_NAME_SUBHEADER]);
 
                 if (this.DevMode)
                 {
-                    Statics.SetSubHeader(this._excelConfiguration, worksheet, ++column, string.Format(concentrationFormat, "Zero", sensorConfig.ZeroUnits), this._stylesDictionary["Accent3"]);
+                    Statics.SetSubHeader(this._excelConfiguration, worksheet, ++column, string.Format(concentrationFormat, "Zero", sensorConfig.ZeroUnits), this._stylesDictionary[Statics.STYLE_NAME_SUBHEADER]);
                     Statics.SetColumnFormat(this._excelConfiguration, worksheet, column, Constants.NUMBER_FORMAT_NO_DECIMALS);
 
-                    Statics.SetSubHeader(this._excelConfiguration, worksheet, ++column, string.Format(concentrationFormat, "Sensitivity", sensorConfig.SensitivityUnits), this._stylesDictionary["Accent3"]);
+                    Statics.SetSubHeader(this._excelConfiguration, worksheet, ++column, string.Format(concentrationFormat, "Sensitivity", sensorConfig.SensitivityUnits), this._stylesDictionary[Statics.STYLE_NAME_SUBHEADER]);
                     Statics.SetColumnFormat(this._excelConfiguration, worksheet, column, Constants.NUMBER_FORMAT_NO_DECIMALS);
 
-                    Statics.SetSubHeader(this._excelConfiguration, worksheet, ++column, string.Format(concentrationFormat, "Tau", Constants.TAU_UNITS), this._stylesDictionary["Accent3"]);
+                    Statics.SetSubHeader(this._excelConfiguration, worksheet, ++column, string.Format(concentrationFormat, "Tau", Constants.TAU_UNITS), this._stylesDictionary[Statics.STYLE_NAME_SUBHEADER]);
                     Statics.SetColumnFormat(this._excelConfiguration, worksheet, column, Constants.NUMBER_FORMAT_NO_DECIMALS);
                 }
             }
 
-            Statics.SetHeader(this._excelConfiguration, worksheet, ++column, Constants.SERIAL_HEADER, this._stylesDictionary["Accent1"]);
+            Statics.SetHeader(this._excelConfiguration, worksheet, ++column, Constants.SERIAL_HEADER, this._stylesDictionary[Statics.STYLE_NAME_HEADER]);
             Statics.MergeHeaderCells(worksheet, column, this._excelConfiguration.HeaderRowNumber, column, this._excelConfiguration.SubHeaderRowNumber);
 
-            Statics.SetHeader(this._excelConfiguration, worksheet, ++column, Constants.USER_ID_HEADER, this._stylesDictionary["Accent1"]);
+            Statics.SetHeader(this._excelConfiguration, worksheet, ++column, Constants.USER_ID_HEADER, this._stylesDictionary[Statics.STYLE_NAME_HEADER]);
             Statics.MergeHeaderCells(worksheet, column, this._excelConfiguration.HeaderRowNumber, column, this._excelConfiguration.SubHeaderRowNumber);
 
             Statics.AutoFitRowHeight(worksheet, this._excelConfiguration.SubHeaderRowNumber);
@@ -625,11 +625,11 @@ namespace LogParser
         private void writeDataLogHeaders(IWorksheet worksheet)
         {
             var column = 1;
-            Statics.SetHeader(this._excelConfiguration, worksheet, column, "Date/Time", this._stylesDictionary["Accent1"]);
+            Statics.SetHeader(this._excelConfiguration, worksheet, column, "Date/Time", this._stylesDictionary[Statics.STYLE_NAME_HEADER]);
             Statics.SetColumnFormat(this._excelConfiguration, worksheet, column, Constants.DATETIME_FORMAT);
             Statics.MergeHeaderCells(worksheet, column, this._excelConfiguration.HeaderRowNumber, column, this._excelConfiguration.SubHeaderRowNumber);
 
-            Statics.SetHeader(this._excelConfiguration, worksheet, ++column, "Event", this._stylesDictionary["Accent1"]);
+            Statics.SetHeader(this._excelConfiguration, worksheet, ++column, "Event", this._stylesDictionary[Statics.STYLE_NAME_HEADER]);
             Statics.MergeHeaderCells(worksheet, column, this._excelConfiguration.HeaderRowNumber, column, this._excelConfiguration.SubHeaderRowNumber);
 
             // The sensor columns start after Date/Time and Event, which use columns 1 and 2.
@@ -644,14 +644,14 @@ namespace LogParser
                 }
 
                 ++column;
-                Statics.SetHeader(this._excelConfiguration, worksheet, column, sensorConfig.SensorName, this._stylesDictionary["Accent1"]);
+                Statics.SetHeader(this._excelConfiguration, worksheet, column, sensorConfig.SensorName, this._stylesDictionary[Statics.STYLE_NAME_HEADER]);
                 // The merged header covers every reading column, plus a status column when
                 // present. For example, 2 readings with a status span columns c through c+2.
                 Statics.MergeHeaderCells(worksheet, column, this._excelConfiguration.HeaderRowNumber, column + (sensorConfig.HasStatus ? 1 : 0) + (sensorConfig.Readings.Length - 1), this._excelConfiguration.HeaderRowNumber);
 
                 foreach (var reading in sensorConfig.Readings)
                 {
-                    Statics.SetSubHeader(this._excelConfiguration, worksheet, column, reading.Units, this._stylesDictionary["Accent3"]);
+                    Statics.SetSubHeader(this._excelConfiguration, worksheet, column, reading.Units, this._stylesDictionary[Statics.STYLE_NAME_SUBHEADER]);
 
                     if (!string.IsNullOrWhiteSpace(reading.NumberFormat))
                     {
@@ -663,7 +663,7 @@ namespace LogParser
 
                 if (sensorConfig.HasStatus)
                 {
-                    Statics.SetSubHeader(this._excelConfiguration, worksheet, column, "Status", this._stylesDictionary["Accent3"]);
+                    Statics.SetSubHeader(this._excelConfiguration, worksheet, column, "Status", this._stylesDictionary[Statics.STYLE_NAME_SUBHEADER]);
                 }
                 else if (sensorConfig.Readings.Length > 0)
                 {
@@ -698,7 +698,7 @@ namespace LogParser
 
                 int startingColumn = ++column;
 
-                Statics.SetHeader(this._excelConfiguration, worksheet, startingColumn, string.Format("{0} Options", sensorConfig.SensorName), this._stylesDictionary["Accent2"]);
+                Statics.SetHeader(this._excelConfiguration, worksheet, startingColumn, string.Format("{0} Options", sensorConfig.SensorName), this._stylesDictionary[Statics.STYLE_NAME_HEADER_ALT]);
 
                 var optionIndex = 0;
 
@@ -707,8 +707,8 @@ namespace LogParser
                 // recordCurrentConfigurationToDataLogLine writing both before any option.
                 if (sensorConfig.ConfigurationIndex == 0)
                 {
-                    Statics.SetSubHeader(this._excelConfiguration, worksheet, startingColumn, Constants.SERIAL_HEADER, this._stylesDictionary["Accent4"]);
-                    Statics.SetSubHeader(this._excelConfiguration, worksheet, startingColumn + 1, Constants.USER_ID_HEADER, this._stylesDictionary["Accent4"]);
+                    Statics.SetSubHeader(this._excelConfiguration, worksheet, startingColumn, Constants.SERIAL_HEADER, this._stylesDictionary[Statics.STYLE_NAME_SUBHEADER_ALT]);
+                    Statics.SetSubHeader(this._excelConfiguration, worksheet, startingColumn + 1, Constants.USER_ID_HEADER, this._stylesDictionary[Statics.STYLE_NAME_SUBHEADER_ALT]);
 
                     optionIndex += 2;
                 }
@@ -720,7 +720,7 @@ namespace LogParser
                         continue;
                     }
 
-                    Statics.SetSubHeader(this._excelConfiguration, worksheet, startingColumn + optionIndex, option.OptionName, this._stylesDictionary["Accent4"]);
+                    Statics.SetSubHeader(this._excelConfiguration, worksheet, startingColumn + optionIndex, option.OptionName, this._stylesDictionary[Statics.STYLE_NAME_SUBHEADER_ALT]);
 
                     if (!string.IsNullOrWhiteSpace(option.NumberFormat))
                     {
@@ -737,7 +737,7 @@ namespace LogParser
                         continue;
                     }
 
-                    Statics.SetSubHeader(this._excelConfiguration, worksheet, startingColumn + optionIndex++, flag.FlagName, this._stylesDictionary["Accent4"]);
+                    Statics.SetSubHeader(this._excelConfiguration, worksheet, startingColumn + optionIndex++, flag.FlagName, this._stylesDictionary[Statics.STYLE_NAME_SUBHEADER_ALT]);
                 }
 
                 // The header is merged across every sub-header written. The last column used
@@ -854,11 +854,11 @@ namespace LogParser
 
         private void writeEventLogHeaders(IWorksheet worksheet)
         {
-            Statics.SetHeader(this._excelConfiguration, worksheet, 1, "Date/Time", this._stylesDictionary["Accent1"]);
+            Statics.SetHeader(this._excelConfiguration, worksheet, 1, "Date/Time", this._stylesDictionary[Statics.STYLE_NAME_HEADER]);
             Statics.SetColumnFormat(this._excelConfiguration, worksheet, 1, Constants.DATETIME_FORMAT);
             Statics.MergeHeaderCells(worksheet, 1, this._excelConfiguration.HeaderRowNumber, 1, this._excelConfiguration.SubHeaderRowNumber);
 
-            Statics.SetHeader(this._excelConfiguration, worksheet, 2, "Duration", this._stylesDictionary["Accent1"]);
+            Statics.SetHeader(this._excelConfiguration, worksheet, 2, "Duration", this._stylesDictionary[Statics.STYLE_NAME_HEADER]);
             Statics.MergeHeaderCells(worksheet, 2, this._excelConfiguration.HeaderRowNumber, 2, this._excelConfiguration.SubHeaderRowNumber);
 
             var column = 3;
@@ -869,23 +869,23 @@ namespace LogParser
                     continue;
                 }
 
-                Statics.SetHeader(this._excelConfiguration, worksheet, column, sensorConfig.SensorName, this._stylesDictionary["Accent1"]);
+                Statics.SetHeader(this._excelConfiguration, worksheet, column, sensorConfig.SensorName, this._stylesDictionary[Statics.STYLE_NAME_HEADER]);
                 Statics.MergeHeaderCells(worksheet, column, this._excelConfiguration.HeaderRowNumber, column + 1, this._excelConfiguration.HeaderRowNumber);
 
-                Statics.SetSubHeader(this._excelConfiguration, worksheet, column, "Reading", this._stylesDictionary["Accent3"]);
+                Statics.SetSubHeader(this._excelConfiguration, worksheet, column, "Reading", this._stylesDictionary[Statics.STYLE_NAME_SUBHEADER]);
                 Statics.SetColumnFormat(this._excelConfiguration, worksheet, column, Constants.NUMBER_FORMAT_ONE_DECIMAL);
 
                 column++;
 
-                Statics.SetSubHeader(this._excelConfiguration, worksheet, column, "Status", this._stylesDictionary["Accent3"]);
+                Statics.SetSubHeader(this._excelConfiguration, worksheet, column, "Status", this._stylesDictionary[Statics.STYLE_NAME_SUBHEADER]);
 
                 column++;
             }
 
-            Statics.SetHeader(this._excelConfiguration, worksheet, column, Constants.SERIAL_HEADER, this._stylesDictionary["Accent1"]);
+            Statics.SetHeader(this._excelConfiguration, worksheet, column, Constants.SERIAL_HEADER, this._stylesDictionary[Statics.STYLE_NAME_HEADER]);
             Statics.MergeHeaderCells(worksheet, column, this._excelConfiguration.HeaderRowNumber, column, this._excelConfiguration.SubHeaderRowNumber);
 
-            Statics.SetHeader(this._excelConfiguration, worksheet, ++column, Constants.USER_ID_HEADER, this._stylesDictionary["Accent1"]);
+            Statics.SetHeader(this._excelConfiguration, worksheet, ++column, Constants.USER_ID_HEADER, this._stylesDictionary[Statics.STYLE_NAME_HEADER]);
             Statics.MergeHeaderCells(worksheet, column, this._excelConfiguration.HeaderRowNumber, column, this._excelConfiguration.SubHeaderRowNumber);
 
             Statics.FreezeTopRows(worksheet, this._excelConfiguration.SubHeaderRowNumber, 1);
@@ -921,14 +921,14 @@ namespace LogParser
 
         private void writeBumpLogHeaders(IWorksheet worksheet)
         {
-            Statics.SetHeader(this._excelConfiguration, worksheet, 1, "Date/Time", this._stylesDictionary["Accent1"]);
+            Statics.SetHeader(this._excelConfiguration, worksheet, 1, "Date/Time", this._stylesDictionary[Statics.STYLE_NAME_HEADER]);
             Statics.SetColumnFormat(this._excelConfiguration, worksheet, 1, Constants.DATETIME_FORMAT);
             Statics.MergeHeaderCells(worksheet, 1, this._excelConfiguration.HeaderRowNumber, 1, this._excelConfiguration.SubHeaderRowNumber);
 
-            Statics.SetHeader(this._excelConfiguration, worksheet, 2, "Bump Type", this._stylesDictionary["Accent1"]);
+            Statics.SetHeader(this._excelConfiguration, worksheet, 2, "Bump Type", this._stylesDictionary[Statics.STYLE_NAME_HEADER]);
             Statics.MergeHeaderCells(worksheet, 2, this._excelConfiguration.HeaderRowNumber, 2, this._excelConfiguration.SubHeaderRowNumber);
 
-            Statics.SetHeader(this._excelConfiguration, worksheet, 3, "Beeper", this._stylesDictionary["Accent1"]);
+            Statics.SetHeader(this._excelConfiguration, worksheet, 3, "Beeper", this._stylesDictionary[Statics.STYLE_NAME_HEADER]);
             Statics.MergeHeaderCells(worksheet, 3, this._excelConfiguration.HeaderRowNumber, 3, this._excelConfiguration.SubHeaderRowNumber);
 
             var column = 4;
@@ -939,26 +939,26 @@ namespace LogParser
                     continue;
                 }
 
-                Statics.SetHeader(this._excelConfiguration, worksheet, column, sensorConfig.SensorName, this._stylesDictionary["Accent1"]);
+                Statics.SetHeader(this._excelConfiguration, worksheet, column, sensorConfig.SensorName, this._stylesDictionary[Statics.STYLE_NAME_HEADER]);
                 Statics.MergeHeaderCells(worksheet, column, this._excelConfiguration.HeaderRowNumber, column + 2, this._excelConfiguration.HeaderRowNumber);
 
-                Statics.SetSubHeader(this._excelConfiguration, worksheet, column, "Reading", this._stylesDictionary["Accent3"]);
+                Statics.SetSubHeader(this._excelConfiguration, worksheet, column, "Reading", this._stylesDictionary[Statics.STYLE_NAME_SUBHEADER]);
                 Statics.SetColumnFormat(this._excelConfiguration, worksheet, column, Constants.NUMBER_FORMAT_ONE_DECIMAL);
 
                 column++;
 
-                Statics.SetSubHeader(this._excelConfiguration, worksheet, column, "Alarm", this._stylesDictionary["Accent3"]);
+                Statics.SetSubHeader(this._excelConfiguration, worksheet, column, "Alarm", this._stylesDictionary[Statics.STYLE_NAME_SUBHEADER]);
                 column++;
 
-                Statics.SetSubHeader(this._excelConfiguration, worksheet, column, "Status", this._stylesDictionary["Accent3"]);
+                Statics.SetSubHeader(this._excelConfiguration, worksheet, column, "Status", this._stylesDictionary[Statics.STYLE_NAME_SUBHEADER]);
 
                 column++;
             }
 
-            Statics.SetHeader(this._excelConfiguration, worksheet, column, Constants.SERIAL_HEADER, this._stylesDictionary["Accent1"]);
+            Statics.SetHeader(this._excelConfiguration, worksheet, column, Constants.SERIAL_HEADER, this._stylesDictionary[Statics.STYLE_NAME_HEADER]);
             Statics.MergeHeaderCells(worksheet, column, this._excelConfiguration.HeaderRowNumber, column, this._excelConfiguration.SubHeaderRowNumber);
 
-            Statics.SetHeader(this._excelConfiguration, worksheet, ++column, Constants.USER_ID_HEADER, this._stylesDictionary["Accent1"]);
+            Statics.SetHeader(this._excelConfiguration, worksheet, ++column, Constants.USER_ID_HEADER, this._stylesDictionary[Statics.STYLE_NAME_HEADER]);
             Statics.MergeHeaderCells(worksheet, column, this._excelConfiguration.HeaderRowNumber, column, this._excelConfiguration.SubHeaderRowNumber);
 
             Statics.FreezeTopRows(worksheet, this._excelConfiguration.SubHeaderRowNumber, 1);
@@ -1226,7 +1226,7 @@ namespace LogParser
                         // date.
                         if (option.Value < 0)
                         {
-                            Statics.SetCell(worksheet, row, ++column, "Failed", this._stylesDictionary["Bad"]);
+                            Statics.SetCell(worksheet, row, ++column, "Failed", this._stylesDictionary[Statics.STYLE_NAME_BAD]);
                             continue;
                         }
 
@@ -1334,7 +1334,7 @@ namespace LogParser
         {
             if (isAlarm)
             {
-                Statics.SetCell(worksheet, rowIndex, columnIndex, cellText, this._stylesDictionary["Bad"]);
+                Statics.SetCell(worksheet, rowIndex, columnIndex, cellText, this._stylesDictionary[Statics.STYLE_NAME_BAD]);
                 return;
             }
 
