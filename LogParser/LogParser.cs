@@ -298,79 +298,79 @@ namespace LogParser
         {
             this._stylesDictionary.Clear();
 
-            var style = workbook.Styles[Statics.STYLE_NAME_HEADER];
-            var font = style.Font;
-            font.Bold = true;
-            font.Size = this._excelConfiguration.HeaderFontSize;
-            font.Color = Colors.Black;
+            var headerStyle = workbook.Styles[Statics.STYLE_NAME_HEADER];
+            var headerFont = headerStyle.Font;
+            headerFont.Bold = true;
+            headerFont.Size = this._excelConfiguration.HeaderFontSize;
+            headerFont.Color = Colors.Black;
             
-            style.HorizontalAlignment = HAlign.Center;
-            style.WrapText = true;
+            headerStyle.HorizontalAlignment = HAlign.Center;
+            headerStyle.WrapText = true;
 
-            style.Interior.Color = this._excelConfiguration.HeaderBackgroundColor;
-            this._stylesDictionary.Add(Statics.STYLE_NAME_HEADER, style);
+            headerStyle.Interior.Color = this._excelConfiguration.HeaderBackgroundColor;
+            this._stylesDictionary.Add(Statics.STYLE_NAME_HEADER, headerStyle);
 
-            var style2 = workbook.Styles[Statics.STYLE_NAME_SUBHEADER];
-            var font2 = style2.Font;
-            font2.Bold = false;
-            font2.Size = this._excelConfiguration.SubHeaderFontSize;
-            font2.Color = Colors.Black;
+            var subHeaderStyle = workbook.Styles[Statics.STYLE_NAME_SUBHEADER];
+            var subHeaderFont = subHeaderStyle.Font;
+            subHeaderFont.Bold = false;
+            subHeaderFont.Size = this._excelConfiguration.SubHeaderFontSize;
+            subHeaderFont.Color = Colors.Black;
 
-            style2.HorizontalAlignment = HAlign.Center;
-            style2.WrapText = true;
+            subHeaderStyle.HorizontalAlignment = HAlign.Center;
+            subHeaderStyle.WrapText = true;
 
-            style2.Interior.Color = this._excelConfiguration.SubHeaderBackgroundColor;
-            this._stylesDictionary.Add(Statics.STYLE_NAME_SUBHEADER, style2);
+            subHeaderStyle.Interior.Color = this._excelConfiguration.SubHeaderBackgroundColor;
+            this._stylesDictionary.Add(Statics.STYLE_NAME_SUBHEADER, subHeaderStyle);
 
 
 
-            var style3 = workbook.Styles[Statics.STYLE_NAME_HEADER_ALT];
-            var font3 = style3.Font;
-            font3.Bold = true;
-            font3.Size = this._excelConfiguration.HeaderFontSize;
-            font3.Color = Colors.Black;
+            var altHeaderStyle = workbook.Styles[Statics.STYLE_NAME_HEADER_ALT];
+            var altHeaderFont = altHeaderStyle.Font;
+            altHeaderFont.Bold = true;
+            altHeaderFont.Size = this._excelConfiguration.HeaderFontSize;
+            altHeaderFont.Color = Colors.Black;
 
-            style3.HorizontalAlignment = HAlign.Center;
-            style3.WrapText = true;
+            altHeaderStyle.HorizontalAlignment = HAlign.Center;
+            altHeaderStyle.WrapText = true;
 
-            style3.Interior.Color = this._excelConfiguration.AltHeaderBackgroundColor;
-            this._stylesDictionary.Add(Statics.STYLE_NAME_HEADER_ALT, style3);
+            altHeaderStyle.Interior.Color = this._excelConfiguration.AltHeaderBackgroundColor;
+            this._stylesDictionary.Add(Statics.STYLE_NAME_HEADER_ALT, altHeaderStyle);
 
-            var style4 = workbook.Styles[Statics.STYLE_NAME_SUBHEADER_ALT];
-            var font4 = style4.Font;
-            font4.Bold = false;
-            font4.Size = this._excelConfiguration.SubHeaderFontSize;
-            font4.Color = Colors.Black;
+            var altSubHeaderStyle = workbook.Styles[Statics.STYLE_NAME_SUBHEADER_ALT];
+            var altSubHeaderFont = altSubHeaderStyle.Font;
+            altSubHeaderFont.Bold = false;
+            altSubHeaderFont.Size = this._excelConfiguration.SubHeaderFontSize;
+            altSubHeaderFont.Color = Colors.Black;
 
-            style4.HorizontalAlignment = HAlign.Center;
-            style4.WrapText = true;
+            altSubHeaderStyle.HorizontalAlignment = HAlign.Center;
+            altSubHeaderStyle.WrapText = true;
 
-            style4.Interior.Color = this._excelConfiguration.AltSubHeaderBackgroundColor;
-            this._stylesDictionary.Add(Statics.STYLE_NAME_SUBHEADER_ALT, style4);
+            altSubHeaderStyle.Interior.Color = this._excelConfiguration.AltSubHeaderBackgroundColor;
+            this._stylesDictionary.Add(Statics.STYLE_NAME_SUBHEADER_ALT, altSubHeaderStyle);
 
-            var style5 = workbook.Styles[Statics.STYLE_NAME_NORMAL];
-            var font5 = style5.Font;
-            font5.Bold = false;
-            font5.Size = this._excelConfiguration.LogDataFontSize;
-            font5.Color = Colors.Black;
+            var normalStyle = workbook.Styles[Statics.STYLE_NAME_NORMAL];
+            var normalFont = normalStyle.Font;
+            normalFont.Bold = false;
+            normalFont.Size = this._excelConfiguration.LogDataFontSize;
+            normalFont.Color = Colors.Black;
 
-            style5.HorizontalAlignment = HAlign.Center;
-            style5.WrapText = false;
+            normalStyle.HorizontalAlignment = HAlign.Center;
+            normalStyle.WrapText = false;
 
-            this._stylesDictionary.Add(Statics.STYLE_NAME_NORMAL, style5);
+            this._stylesDictionary.Add(Statics.STYLE_NAME_NORMAL, normalStyle);
 
-            var style6 = workbook.Styles[Statics.STYLE_NAME_BAD];
-            var font6 = style6.Font;
-            font6.Bold = false;
-            font6.Size = this._excelConfiguration.LogDataFontSize;
-            font6.Color = Colors.Black;
+            var badStyle = workbook.Styles[Statics.STYLE_NAME_BAD];
+            var badFont = badStyle.Font;
+            badFont.Bold = false;
+            badFont.Size = this._excelConfiguration.LogDataFontSize;
+            badFont.Color = Colors.Black;
 
-            style6.HorizontalAlignment = HAlign.Center;
-            style6.WrapText = false;
+            badStyle.HorizontalAlignment = HAlign.Center;
+            badStyle.WrapText = false;
 
-            style6.Interior.Color = this._excelConfiguration.AlarmStatusHighlightColor;
+            badStyle.Interior.Color = this._excelConfiguration.AlarmStatusHighlightColor;
 
-            this._stylesDictionary.Add(Statics.STYLE_NAME_BAD, style6);
+            this._stylesDictionary.Add(Statics.STYLE_NAME_BAD, badStyle);
 
         }
 
