@@ -68,7 +68,7 @@ namespace LogParser
 
 
         private readonly List<IProduct> _products = new List<IProduct>(new IProduct[] { new ProductRenrilio(), new ProductRenrilioPump() });
-        private readonly List<IProduct> _products2 = new List<IProduct>(new IProduct[] { new ProductRenrilio(), new ProductRenrilioPump() });
+        private readonly List<IProduct> _lastLineProducts = new List<IProduct>(new IProduct[] { new ProductRenrilio(), new ProductRenrilioPump() });
 
 
         public LogParser(bool devMode = false)
@@ -384,8 +384,8 @@ namespace LogParser
             if (blockData != null)
             {
                 // The decoded log is also written next to the workbook with a .bin extension.
-                var fileNonExtension = Path.Combine(Path.GetDirectoryName(excelFilename), Path.GetFileNameWithoutExtension(excelFilename) + ".bin");
-                File.WriteAllBytes(fileNonExtension, blockData);
+                var binFilename = Path.Combine(Path.GetDirectoryName(excelFilename), Path.GetFileNameWithoutExtension(excelFilename) + ".bin");
+                File.WriteAllBytes(binFilename, blockData);
 
                 try
                 {
@@ -1056,7 +1056,7 @@ namespace LogParser
             // lastMajorDataLogLine needs sensor configurations of its own, taken from the second
             // product list. Built from _product, it would share configuration objects with
             // dataLogLine, and SetConfiguration changes on one would show up in the other.
-            var newProduct = this._products2.First(product => product.LogName.Equals(this._product.LogName));
+            var newProduct = this._lastLineProducts.First(product => product.LogName.Equals(this._product.LogName));
             var lastMajorDataLogLine = new DataLogLine(newProduct.SensorConfigurations); 
 
             var dataLogLine = new DataLogLine(this._product.SensorConfigurations);
