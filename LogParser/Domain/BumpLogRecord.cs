@@ -92,7 +92,7 @@ namespace LogParser.Domain
 
     public override string ToString()
     {
-      string retVal = RecordDate.ToString("yyyy-MM-dd HH:mm:ss") + Environment.NewLine;
+      string retVal = RecordDate.ToString(Constants.DATETIME_FORMAT) + Environment.NewLine;
       retVal += BumpType + Environment.NewLine;
       retVal += "Beeper " + EnumStrings.ToString(BeeperStatus) + Environment.NewLine;
       foreach (BumpLogSensorRecord sensorLog in LogSensorRecords)

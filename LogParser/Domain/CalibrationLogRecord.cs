@@ -103,7 +103,7 @@ namespace LogParser.Domain
         /// </returns>
         public override string ToString()
         {
-            string value = RecordDate.ToString("yyyy-MM-dd HH:mm:ss") + Environment.NewLine;
+            string value = RecordDate.ToString(Constants.DATETIME_FORMAT) + Environment.NewLine;
             foreach (CalibrationLogSensorRecord item in LogSensorRecords)
             {
                 value += item + Environment.NewLine;

@@ -90,7 +90,7 @@ namespace LogParser.Domain
 
         public override string ToString()
         {
-            var str = RecordDate.ToString("yyyy-MM-dd HH:mm:ss") + Environment.NewLine;
+            var str = RecordDate.ToString(Constants.DATETIME_FORMAT) + Environment.NewLine;
             str += Duration + "-second duration event" + Environment.NewLine;
             foreach (EventLogSensorRecord rec in LogSensorRecords)
             {

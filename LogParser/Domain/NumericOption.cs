@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Globalization;
 using LogParser.Interfaces;
+using LogParser.Utilities;
 
 namespace LogParser.Domain
 {
@@ -112,20 +113,20 @@ namespace LogParser.Domain
         {
             // The indexes 0 to 7 give each option's position in the sensor's option list and must
             // not be renumbered.
-            var calInterval = new NumericOption("Cal" + Environment.NewLine + "Interval", 0, "days", false, false, "0");
+            var calInterval = new NumericOption("Cal" + Environment.NewLine + "Interval", 0, "days", false, false, Constants.NUMBER_FORMAT_NO_DECIMALS);
             var lastCal = new DaysOffsetNumericOption("Last Cal", 1, true, false);
 
-            var zero = new NumericOption("Zero", 2, string.Empty, false, true, "0");
-            var sensition = new NumericOption("Sensitivity", 3, string.Empty, false, true, "0");
+            var zero = new NumericOption("Zero", 2, string.Empty, false, true, Constants.NUMBER_FORMAT_NO_DECIMALS);
+            var sensition = new NumericOption("Sensitivity", 3, string.Empty, false, true, Constants.NUMBER_FORMAT_NO_DECIMALS);
 
-            var bumpInterval = new NumericOption("Bump" + Environment.NewLine + "Interval", 4, "days", false, false, "0");
+            var bumpInterval = new NumericOption("Bump" + Environment.NewLine + "Interval", 4, "days", false, false, Constants.NUMBER_FORMAT_NO_DECIMALS);
             var lastBump = new DaysOffsetNumericOption("Last Bump", 5, false, false);
 
             // Alarm levels are stored in tenths: multiplier 10 with 1 decimal place.
             var lowAlarm = new NumericOption("LOW" + Environment.NewLine + "Alarm", 06, 10, 1, string.Empty, false, false,
-                                             "0.0");
+                                             Constants.NUMBER_FORMAT_ONE_DECIMAL);
             var highAlarm = new NumericOption("HIGH" + Environment.NewLine + "Alarm", 07, 10, 1, string.Empty, false, false,
-                                              "0.0");
+                                              Constants.NUMBER_FORMAT_ONE_DECIMAL);
 
             return new List<INumericOption>
                 {calInterval, lastCal, zero, sensition, bumpInterval, lastBump, lowAlarm, highAlarm};
@@ -139,12 +140,12 @@ namespace LogParser.Domain
             // TWA and STEL alarm options continue the index sequence at 8 to 11 after the standard
             // options.
             var twaAlarm = new NumericOption("TWA" + Environment.NewLine + "Alarm", 08, 10, 1, string.Empty, false, false,
-                                             "0.0");
+                                             Constants.NUMBER_FORMAT_ONE_DECIMAL);
             var stelAlarm = new NumericOption("STEL" + Environment.NewLine + "Alarm", 09, 10, 1, string.Empty, false,
-                                              false, "0.0");
+                                              false, Constants.NUMBER_FORMAT_ONE_DECIMAL);
 
-            var twaInterval = new NumericOption("TWA" + Environment.NewLine + "Interval", 10, "h", false, false, "0");
-            var stelInterval = new NumericOption("STEL" + Environment.NewLine + "Interval", 11, "m", false, false, "0");
+            var twaInterval = new NumericOption("TWA" + Environment.NewLine + "Interval", 10, "h", false, false, Constants.NUMBER_FORMAT_NO_DECIMALS);
+            var stelInterval = new NumericOption("STEL" + Environment.NewLine + "Interval", 11, "m", false, false, Constants.NUMBER_FORMAT_NO_DECIMALS);
 
             return new List<INumericOption> {twaAlarm, stelAlarm, twaInterval, stelInterval};
         }
@@ -177,7 +178,7 @@ namespace LogParser.Domain
         /// <param name="showUnits">if set to <c>true</c> [show units].</param>
         /// <param name="restricted">if set to <c>true</c> [restricted].</param>
         public DaysOffsetNumericOption(string optionName, byte index, bool showUnits, bool restricted)
-            : base(optionName, index, "days", showUnits, restricted, "yyyy-MM-dd")
+            : base(optionName, index, "days", showUnits, restricted, Constants.DATE_FORMAT)
         {
         }
 
@@ -192,7 +193,7 @@ namespace LogParser.Domain
         /// <param name="restricted">if set to <c>true</c> [restricted].</param>
         public DaysOffsetNumericOption(string optionName, byte index, short multiplier, short decimalPlaces,
                                        bool showUnits, bool restricted)
-            : base(optionName, index, multiplier, decimalPlaces, "days", showUnits, restricted, "yyyy-MM-dd")
+            : base(optionName, index, multiplier, decimalPlaces, "days", showUnits, restricted, Constants.DATE_FORMAT)
         {
         }
 

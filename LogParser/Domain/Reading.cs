@@ -58,9 +58,9 @@ namespace LogParser.Domain
         /// </summary>
         internal static List<IReading> GenerateStandardSensorReadings()
         {
-            var ppm = new Reading(0, "ppm", "0.0");
-            var twa = new Reading(1, "TWA", "0.0");
-            var stel = new Reading(2, "STEL", "0.0");
+            var ppm = new Reading(0, "ppm", Constants.NUMBER_FORMAT_ONE_DECIMAL);
+            var twa = new Reading(1, "TWA", Constants.NUMBER_FORMAT_ONE_DECIMAL);
+            var stel = new Reading(2, "STEL", Constants.NUMBER_FORMAT_ONE_DECIMAL);
 
             return new List<IReading> { ppm, twa, stel };
         }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using LogParser.Interfaces;
+using LogParser.Utilities;
 
 namespace LogParser.Domain.Renrilio
 {
@@ -23,7 +24,7 @@ namespace LogParser.Domain.Renrilio
     public RenrilioBatterySensorConfiguration()
       : base((int)SENSOR_TYPE, SENSOR_NAME, new RenrilioAlarmStatus(), false, false, true, string.Empty, string.Empty, string.Empty)
     {
-      var reading = new Reading(0, "Volts", "0.000");
+      var reading = new Reading(0, "Volts", Constants.NUMBER_FORMAT_THREE_DECIMALS);
       SetReadings(new List<IReading> { reading });
     }
 

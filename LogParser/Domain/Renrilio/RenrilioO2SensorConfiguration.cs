@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using LogParser.Interfaces;
+using LogParser.Utilities;
 
 namespace LogParser.Domain.Renrilio
 {
@@ -38,7 +39,7 @@ namespace LogParser.Domain.Renrilio
 
             SetNumericOptions(NumericOption.GenerateStandardSensorNumericOptions());
 
-            var reading = new Reading(0, "%O2", "0.0");
+            var reading = new Reading(0, "%O2", Constants.NUMBER_FORMAT_ONE_DECIMAL);
             SetReadings(new List<IReading> { reading });
         }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using LogParser.Interfaces;
+using LogParser.Utilities;
 
 namespace LogParser.Domain.Renrilio
 {
@@ -18,7 +19,7 @@ namespace LogParser.Domain.Renrilio
         public RenrilioTemperatureSensorConfiguration()
             : base(6, SENSOR_NAME, new RenrilioAlarmStatus(), false, false, true, string.Empty, string.Empty, string.Empty)
         {
-            var tempReading = new Reading(0, "deg C", "0");
+            var tempReading = new Reading(0, "deg C", Constants.NUMBER_FORMAT_NO_DECIMALS);
             SetReadings(new List<IReading> { tempReading });
         }
 
