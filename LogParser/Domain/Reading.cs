@@ -34,13 +34,13 @@ namespace LogParser.Domain
             // Special sensor states are checked before formatting, so they never appear as
             // numbers; warming up gives an empty cell.
             if (SensorReadingUtils.IsDisabled(Value))
-                readingString = "disabled";
+                readingString = SensorReadingUtils.DISABLED;
             else if (SensorReadingUtils.IsWarmingUp(Value))
-                readingString = "";
+                readingString = SensorReadingUtils.WARMING_UP;
             else if (SensorReadingUtils.IsOverload(Value))
-                readingString = "OL";
+                readingString = SensorReadingUtils.OVERLOAD;
             else if (SensorReadingUtils.IsNegativeOverload(Value))
-                readingString = "-OL";
+                readingString = SensorReadingUtils.NEGATIVE_OVERLOAD;
             else
             {
                 // With 2 places, 1234.5 shows as "1,234.50" in current culture; zero or fewer
