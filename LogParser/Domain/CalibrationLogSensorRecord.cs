@@ -68,7 +68,7 @@ namespace LogParser.Domain
 		{
                // Tau is always printed in seconds; the status prints as the enum name, not the
                // EnumStrings text.
-               var stuff = string.Format("{0} {1:0.0} {6}, Zero = {2} {7}, Sensitivity = {3} {8}, Tau = {4} {9}, {5}",
+               return string.Format("{0} {1:0.0} {6}, Zero = {2} {7}, Sensitivity = {3} {8}, Tau = {4} {9}, {5}",
                   SensorName,
                   Concentration,
                   Zero,
@@ -79,7 +79,6 @@ namespace LogParser.Domain
                   ZeroUnits,
                   SensitivityUnits,
 						"s");
-               return stuff;
 		}
 	}
 }
