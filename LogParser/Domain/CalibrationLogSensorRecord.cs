@@ -1,5 +1,6 @@
 using System;
 using LogParser.Interfaces;
+using LogParser.Utilities;
 
 namespace LogParser.Domain
 {
@@ -78,7 +79,7 @@ namespace LogParser.Domain
                   Units,
                   ZeroUnits,
                   SensitivityUnits,
-						"s");
+						Constants.TAU_UNITS);
 		}
 	}
 }
