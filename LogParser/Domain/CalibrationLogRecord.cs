@@ -61,14 +61,14 @@ namespace LogParser.Domain
                 {
                     // Each calibration sensor entry is 7 bytes; this must match the size in
                     // ExpectedRecordLength.
-                    var sensorData = new byte[7];
-                    Buffer.BlockCopy(line, index, sensorData, 0, 7);
+                    var sensorData = new byte[CalibrationLogSensorRecord.SENSOR_RECORD_LENGTH];
+                    Buffer.BlockCopy(line, index, sensorData, 0, CalibrationLogSensorRecord.SENSOR_RECORD_LENGTH);
                     CalibrationLogSensorRecord logSensorEntry = CalibrationLogSensorRecord.Parse(sensorData, item);
                     if (logSensorEntry != null)
                     {
                         logSensorEntries.Add(logSensorEntry);
                     }
-                    index = index + 7;
+                    index = index + CalibrationLogSensorRecord.SENSOR_RECORD_LENGTH;
                 }
             }
 
@@ -89,7 +89,7 @@ namespace LogParser.Domain
             {
                 if (item.IsInEventLog)
                 {
-                    sumSensors += 7;
+                    sumSensors += CalibrationLogSensorRecord.SENSOR_RECORD_LENGTH;
                 }
             }
             return DATE_LENGTH + sumSensors;

@@ -75,12 +75,12 @@ namespace LogParser.Domain
         Buffer.BlockCopy(dataBlock, index, OriginalBytes, 0, OriginalBytes.Length);
 
         SensorNum = (byte)GetRecordIdentifier(OriginalBytes[0]);
-        EventTypeCode = (byte)(OriginalBytes[1] & eventCodeMaskEight);
+        EventTypeCode = (byte)(OriginalBytes[EVENT_CODE_INDEX] & eventCodeMaskEight);
         // For example, 0x85 gives event code 5 and pass/fail value 2.
-        EventStatus = (EventPassFail)((OriginalBytes[1] & passFailMaskEight) >> 6);
+        EventStatus = (EventPassFail)((OriginalBytes[EVENT_CODE_INDEX] & passFailMaskEight) >> 6);
 
-        var value = new byte[2];
-        Buffer.BlockCopy(OriginalBytes, 2, value, 0, 2);
+        var value = new byte[EVENT_DATA_LENGTH];
+        Buffer.BlockCopy(OriginalBytes, EVENT_DATA_INDEX, value, 0, EVENT_DATA_LENGTH);
         EventData = BitConverter.ToUInt16(value, 0);
 
         return true;

@@ -36,7 +36,7 @@ namespace LogParser.Domain
         /// </returns>
         public static bool IsDataLogSensorReading(byte firstByte)
         {
-            return IsDataLogSensorRecord(firstByte, 0x04);
+            return IsDataLogSensorRecord(firstByte, RangeIdentifier);
         }
 
         /// <summary>

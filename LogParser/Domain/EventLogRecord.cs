@@ -34,14 +34,14 @@ namespace LogParser.Domain
             var logSensorInfo = new List<EventLogSensorRecord>();
 
             // check if record is blank
-            var blankRecord = new byte[4];
+            var blankRecord = new byte[DATE_LENGTH];
             blankRecord.Set((byte)255);
             if (line.ContainsAt(blankRecord, 0))
             {
                 return null;
             }
             // The blank check buffer is reused to hold the four date bytes.
-            Buffer.BlockCopy(line, 0, blankRecord, 0, 4);
+            Buffer.BlockCopy(line, 0, blankRecord, 0, DATE_LENGTH);
 
             var recordDate = ParseDate(blankRecord).ToGmtFromUniversalUnixTime();
             var bDur = BitConverter.ToUInt16(line, DURATION_INDEX);
@@ -56,14 +56,14 @@ namespace LogParser.Domain
             {
                 if (sensorInfo.IsInEventLog)
                 {
-                    var logSensorData = new byte[3];
-                    Buffer.BlockCopy(line, i, logSensorData, 0, 3);
+                    var logSensorData = new byte[EventLogSensorRecord.SENSOR_RECORD_LENGTH];
+                    Buffer.BlockCopy(line, i, logSensorData, 0, EventLogSensorRecord.SENSOR_RECORD_LENGTH);
                     var logSensorRecord = EventLogSensorRecord.Parse(logSensorData, sensorInfo);
                     if (logSensorRecord != null)
                     {
                         logSensorInfo.Add(logSensorRecord);
                     }
-                    i += 3;
+                    i += EventLogSensorRecord.SENSOR_RECORD_LENGTH;
                 }
             }
 
@@ -82,10 +82,10 @@ namespace LogParser.Domain
             {
                 if (sensorInfo.IsInEventLog)
                 {
-                    sensorLogLength += 3;
+                    sensorLogLength += EventLogSensorRecord.SENSOR_RECORD_LENGTH;
                 }
             }
-            return 4 + DURATION_LENGTH + sensorLogLength;
+            return DATE_LENGTH + DURATION_LENGTH + sensorLogLength;
         }
 
         public override string ToString()

@@ -112,13 +112,13 @@ namespace LogParser.Domain
         public static EventLogSensorRecord Parse(byte[] sensorData, ISensorConfiguration sensor)
         {
             // get the first 4 bits, the alarm status.
-            IAlarmStatus alarmStatus = sensor.ReadingAlarmStatus.Parse((byte) ((sensorData[0] & 0xf0) >> 4));
+            IAlarmStatus alarmStatus = sensor.ReadingAlarmStatus.Parse((byte) ((sensorData[STATUS_INDEX] & 0xf0) >> 4));
             // Only the lower 2 bits hold decimal places, so the value is 0 to 3; the two bits
             // between status and decimals are ignored.
-            int decimalPlacesNumber = sensorData[0] & 0x3;
+            int decimalPlacesNumber = sensorData[STATUS_INDEX] & 0x3;
 
             var peakBytes = new byte[PEAK_BYTES];
-            Buffer.BlockCopy(sensorData, 1, peakBytes, 0, 2);
+            Buffer.BlockCopy(sensorData, PEAK_INDEX, peakBytes, 0, PEAK_BYTES);
 
             SensorReadingStatus sensorReadingStatus = SensorReadingStatus.Ok;
             String peak;
