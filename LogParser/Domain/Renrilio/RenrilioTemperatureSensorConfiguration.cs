@@ -17,7 +17,7 @@ namespace LogParser.Domain.Renrilio
         /// Sensor slot 6, with a single reading in deg C.
         /// </summary>
         public RenrilioTemperatureSensorConfiguration()
-            : base(6, SENSOR_NAME, new RenrilioAlarmStatus(), false, false, true, string.Empty, string.Empty, string.Empty)
+            : base((byte)SENSOR_TYPE, SENSOR_NAME, new RenrilioAlarmStatus(), false, false, true, string.Empty, string.Empty, string.Empty)
         {
             var tempReading = new Reading(0, "deg C", Constants.NUMBER_FORMAT_NO_DECIMALS);
             SetReadings(new List<IReading> { tempReading });
@@ -38,7 +38,7 @@ namespace LogParser.Domain.Renrilio
         public override ISensorConfiguration ParseReadings(byte[] data)
         {
             // Exactly READINGS_LENGTH bytes are required; anything else throws.
-            if (data.Length != 0x03)
+            if (data.Length != READINGS_LENGTH)
             {
                 throw new ArgumentException();
             }

@@ -24,7 +24,7 @@ namespace LogParser.Domain.RenrilioPump
         /// Initializes a new instance of the <see cref="RenrilioPumpSensorConfiguration"/> class.
         /// </summary>
         public RenrilioPumpSensorConfiguration()
-            : base(7, SENSOR_NAME, new RenrilioPumpAlarmStatus(), true, false, false, string.Empty, string.Empty, string.Empty)
+            : base((byte)SENSOR_TYPE, SENSOR_NAME, new RenrilioPumpAlarmStatus(), true, false, false, string.Empty, string.Empty, string.Empty)
         {
             SetReadings(new List<IReading>());
         }
@@ -64,7 +64,7 @@ namespace LogParser.Domain.RenrilioPump
         /// </summary>
         public override ISensorConfiguration ParseReadings(byte[] data)
         {
-            if (data.Length != 0x01)
+            if (data.Length != READINGS_LENGTH)
             {
                 throw new ArgumentException();
             }

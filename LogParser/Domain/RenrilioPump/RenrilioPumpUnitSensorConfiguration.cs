@@ -65,7 +65,7 @@ namespace LogParser.Domain.RenrilioPump
         public override ISensorConfiguration ParseOptions(byte[] data)
         {
             // Input must be exactly 4 bytes.
-            if (data.Length != 4)
+            if (data.Length != OPTIONS_LENGTH)
             {
                 throw new System.ArgumentException();
             }
@@ -76,7 +76,7 @@ namespace LogParser.Domain.RenrilioPump
         public override ISensorConfiguration ParseReadings(byte[] data)
         {
             // Input must be exactly 1 byte.
-            if (data.Length != 1)
+            if (data.Length != READINGS_LENGTH)
             {
                 throw new System.ArgumentException();
             }
