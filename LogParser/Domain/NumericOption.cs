@@ -88,7 +88,7 @@ namespace LogParser.Domain
                 // 10 and 1 decimal place shows "12.5".
                 if (Multiplier > 0)
                 {
-                    var newValue = (double) Value/(double) Multiplier;
+                    var newValue = (double) Value/Multiplier;
                     var format = "{0:N" + DecimalPlaces + "}";
                     // The "N" format uses the current culture, unlike the invariant form used for
                     // raw values.

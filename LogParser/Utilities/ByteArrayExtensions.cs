@@ -168,8 +168,8 @@ namespace LogParser.Utilities
           retVal.Append("0x");
         }
 
-        retVal.Append(hexLookup[(int)(me[i] / 16)]);
-        retVal.Append(hexLookup[(int)(me[i] % 16)]);
+        retVal.Append(hexLookup[me[i] / 16]);
+        retVal.Append(hexLookup[me[i] % 16]);
 
         if ((byteCount % 2 == 0) && (byteCount % 4 != 0))
         {

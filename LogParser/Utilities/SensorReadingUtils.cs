@@ -31,9 +31,9 @@ namespace LogParser.Utilities
             // EPSILON of 0.001 is small enough to separate the sentinel divided by 1000 from its
             // neighbours one unit apart.
             return (Math.Abs(value - Constants.EventDisabledValue) < EPSILON ||
-                    Math.Abs(value - (Constants.EventDisabledValue/(double) 10)) < EPSILON ||
-                    Math.Abs(value - (Constants.EventDisabledValue/(double) 100)) < EPSILON ||
-                    Math.Abs(value - (Constants.EventDisabledValue/(double) 1000)) < EPSILON);
+                    Math.Abs(value - (Constants.EventDisabledValue/10)) < EPSILON ||
+                    Math.Abs(value - (Constants.EventDisabledValue/100)) < EPSILON ||
+                    Math.Abs(value - (Constants.EventDisabledValue/1000)) < EPSILON);
         }
 
         public static bool IsWarmingUp(byte[] peakBytes)
@@ -44,9 +44,9 @@ namespace LogParser.Utilities
         public static bool IsWarmingUp(double value)
         {
             return (Math.Abs(value - Constants.EventWarmingUpValue) < EPSILON ||
-                    Math.Abs(value - (Constants.EventWarmingUpValue/(double) 10)) < EPSILON ||
-                    Math.Abs(value - (Constants.EventWarmingUpValue/(double) 100)) < EPSILON ||
-                    Math.Abs(value - (Constants.EventWarmingUpValue/(double) 1000)) < EPSILON);
+                    Math.Abs(value - (Constants.EventWarmingUpValue/10)) < EPSILON ||
+                    Math.Abs(value - (Constants.EventWarmingUpValue/100)) < EPSILON ||
+                    Math.Abs(value - (Constants.EventWarmingUpValue/1000)) < EPSILON);
         }
 
         public static bool IsOverload(byte[] peakBytes)
@@ -57,9 +57,9 @@ namespace LogParser.Utilities
         public static bool IsOverload(double value)
         {
             return (Math.Abs(value - Constants.EventOverloadValue) < EPSILON ||
-                    Math.Abs(value - (Constants.EventOverloadValue/(double) 10)) < EPSILON ||
-                    Math.Abs(value - (Constants.EventOverloadValue/(double) 100)) < EPSILON ||
-                    Math.Abs(value - (Constants.EventOverloadValue/(double) 1000)) < EPSILON);
+                    Math.Abs(value - (Constants.EventOverloadValue/10)) < EPSILON ||
+                    Math.Abs(value - (Constants.EventOverloadValue/100)) < EPSILON ||
+                    Math.Abs(value - (Constants.EventOverloadValue/1000)) < EPSILON);
         }
 
         public static bool IsNegativeOverload(byte[] peakBytes)
@@ -70,9 +70,9 @@ namespace LogParser.Utilities
         public static bool IsNegativeOverload(double value)
         {
             return (Math.Abs(value - Constants.EventNegativeOverloadValue) < EPSILON ||
-                    Math.Abs(value - (Constants.EventNegativeOverloadValue/(double) 10)) < EPSILON ||
-                    Math.Abs(value - (Constants.EventNegativeOverloadValue/(double) 100)) < EPSILON ||
-                    Math.Abs(value - (Constants.EventNegativeOverloadValue/(double) 1000)) < EPSILON);
+                    Math.Abs(value - (Constants.EventNegativeOverloadValue/10)) < EPSILON ||
+                    Math.Abs(value - (Constants.EventNegativeOverloadValue/100)) < EPSILON ||
+                    Math.Abs(value - (Constants.EventNegativeOverloadValue/1000)) < EPSILON);
         }
     }
 }
