@@ -117,7 +117,7 @@ namespace LogParser.Domain
             var lastCal = new DaysOffsetNumericOption("Last Cal", 1, true, false);
 
             var zero = new NumericOption("Zero", 2, string.Empty, false, true, Constants.NUMBER_FORMAT_NO_DECIMALS);
-            var sensition = new NumericOption("Sensitivity", 3, string.Empty, false, true, Constants.NUMBER_FORMAT_NO_DECIMALS);
+            var sensitivity = new NumericOption("Sensitivity", 3, string.Empty, false, true, Constants.NUMBER_FORMAT_NO_DECIMALS);
 
             var bumpInterval = new NumericOption("Bump" + Environment.NewLine + "Interval", 4, "days", false, false, Constants.NUMBER_FORMAT_NO_DECIMALS);
             var lastBump = new DaysOffsetNumericOption("Last Bump", 5, false, false);
@@ -129,7 +129,7 @@ namespace LogParser.Domain
                                               Constants.NUMBER_FORMAT_ONE_DECIMAL);
 
             return new List<INumericOption>
-                {calInterval, lastCal, zero, sensition, bumpInterval, lastBump, lowAlarm, highAlarm};
+                {calInterval, lastCal, zero, sensitivity, bumpInterval, lastBump, lowAlarm, highAlarm};
         }
 
         /// <summary>
