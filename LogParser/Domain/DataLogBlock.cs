@@ -169,7 +169,7 @@ namespace LogParser.Domain
                 } // EOF while(index < blockData.Length) 
             }
 
-            bool expectCompactedData = true;
+            bool foundEndOfLogMarker = true;
             // Searches onward for the end marker; if it runs off the end of the block, no end
             // record is added.
             while (!blockData.ContainsAt(EndOfLogMarker.Contents, (uint) index))
@@ -178,11 +178,11 @@ namespace LogParser.Domain
                 if ((index + EndOfLogMarker.Contents.Length) > blockData.Length)  // Oh no, still can't find an End of Log marker
                 {
                     logger.Debug("Unable to find an End of Log marker, but considering Data Log parsing complete.");
-                    expectCompactedData = false;
+                    foundEndOfLogMarker = false;
                     break;
                 }
             }
-            if (expectCompactedData) // found an End of Log marker
+            if (foundEndOfLogMarker) // found an End of Log marker
             {
                 var endOfLogMarker = new EndOfLogMarker();
                 records.Add(endOfLogMarker);
