@@ -44,10 +44,10 @@ namespace LogParser.Domain
             Buffer.BlockCopy(line, 0, blankRecord, 0, DATE_LENGTH);
 
             var recordDate = ParseDate(blankRecord).ToGmtFromUniversalUnixTime();
-            var bDur = BitConverter.ToUInt16(line, DURATION_INDEX);
+            var duration = BitConverter.ToUInt16(line, DURATION_INDEX);
             // The top bit is masked off, so duration ranges 0 to 32767; 32767 (DURATION_MAX) shows
             // as "OL".
-            bDur = (ushort)(bDur & 0x7FFF);
+            duration = (ushort)(duration & 0x7FFF);
 
             // Each sensor marked for the event log takes three bytes, in configuration order;
             // other sensors take none.
@@ -67,7 +67,7 @@ namespace LogParser.Domain
                 }
             }
 
-            return new EventLogRecord(recordDate, bDur, logSensorInfo);
+            return new EventLogRecord(recordDate, duration, logSensorInfo);
         }
 
 
