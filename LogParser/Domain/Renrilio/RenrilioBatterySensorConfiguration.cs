@@ -55,8 +55,8 @@ namespace LogParser.Domain.Renrilio
         throw new ArgumentException();
       }
 
-      var rv = new RenrilioBatterySensorConfiguration();
-      return ParseReadings(rv, data);
+      var sensor = new RenrilioBatterySensorConfiguration();
+      return ParseReadings(sensor, data);
     }
 
     #endregion SensorConfigurationBase Implementation

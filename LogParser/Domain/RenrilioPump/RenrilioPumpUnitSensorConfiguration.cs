@@ -38,7 +38,7 @@ namespace LogParser.Domain.RenrilioPump
             var pumpTestOption = new FlagOption("Pump" + Environment.NewLine + "Test", 0x06);
             var lelByVolDisplayOption = new FlagOption("LEL by-vol" + Environment.NewLine + "Display", 0x07);
             // TWA method flag at bit 0x0C chooses between OSHA and ACGIH.
-            var lelTwaOption = new FlagOption("TWA" + Environment.NewLine + "method", 0x0C, 
+            var twaMethodOption = new FlagOption("TWA" + Environment.NewLine + "method", 0x0C, 
                                               "OSHA", 
                                               "ACGIH");
 
@@ -50,7 +50,7 @@ namespace LogParser.Domain.RenrilioPump
                                                    maintenanceNotificationOption,
                                                    pumpTestOption,
                                                    lelByVolDisplayOption,
-                                                   lelTwaOption,
+                                                   twaMethodOption,
                                                    autoZeroOption,
                                                    latchingAlarmsOption});
 
