@@ -47,14 +47,14 @@ namespace LogParser.Domain
       DateTime logDate = LogRecordBase.ParseDate(endOfFileBytes).ToGmtFromUniversalUnixTime();
 
       //// Bump Status
-      ushort bumpStatusByte = BitConverter.ToUInt16(line, 4);
+      ushort bumpStatusBits = BitConverter.ToUInt16(line, 4);
       var bumpType = BumpType.Manual;
-      if ((bumpStatusByte & 0x8000) != 0)
+      if ((bumpStatusBits & 0x8000) != 0)
       {
         bumpType = BumpType.ClipDock;
       }
 
-      var beeperStatus = (EventPassFail)((bumpStatusByte >> 8) & 0x03);
+      var beeperStatus = (EventPassFail)((bumpStatusBits >> 8) & 0x03);
 
       int gasLogIndex = 6;
       int bumpLogIndex = 0;
@@ -71,7 +71,7 @@ namespace LogParser.Domain
           {
             // The bit position advances even for sensors whose data fails to parse, so later
             // sensors keep their own bits.
-            var bumpStatus = (EventPassFail)((bumpStatusByte >> bumpLogIndex) & 0x03);
+            var bumpStatus = (EventPassFail)((bumpStatusBits >> bumpLogIndex) & 0x03);
             sensorLogs.Add(new BumpLogSensorRecord(sensorLog) { BumpStatus = bumpStatus });
           }
           gasLogIndex += sensorLogOffset;
