@@ -23,11 +23,11 @@ namespace LogParser.Domain
         /// </summary>
         public static Product ToProduct(string value)
         {
-            foreach (Product presetAlarmLevel in Enum.GetValues(typeof(Product)))
+            foreach (Product product in Enum.GetValues(typeof(Product)))
             {
-                var productName = ToString(presetAlarmLevel);
+                var productName = ToString(product);
                 if (productName != null && productName.Equals(value))
-                    return presetAlarmLevel;
+                    return product;
             }
 
             return Product.Unknown;
