@@ -16,7 +16,7 @@ namespace LogParser.Domain
         {
             SensorConfiguration = sensorConfiguration;
             // Callers step past the record by Length, so this must include the identifier byte.
-            Length = sensorConfiguration.OptionsLength + 1; //+1 for the identifier
+            Length = sensorConfiguration.OptionsLength + SENSOR_BYTE_IDENTIFIER_LENGTH; //+1 for the identifier
             OriginalBytes = originalBytes;
         }
 
