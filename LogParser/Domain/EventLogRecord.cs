@@ -21,7 +21,7 @@ namespace LogParser.Domain
         }
 
         public int Duration { get; private set; }
-        public string DurationStr => Duration == DURATION_MAX ? "OL" : TimeSpan.FromSeconds(Duration).ToString();
+        public string DurationStr => Duration == DURATION_MAX ? SensorReadingUtils.OVERLOAD : TimeSpan.FromSeconds(Duration).ToString();
 
         public EventLogSensorRecord[] LogSensorRecords => _sensorLogs.ToArray();
 
